@@ -1,0 +1,53 @@
+using System;
+using System.Drawing.Imaging;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using Capture.Webservice.Zeiss.iProfiler.iProfilerWebService;
+using IxbeRio.Shared.Configuration;
+using IxbeRio.Shared.Encounters;
+using IxbeRio.Shared.Extensions;
+using IxbeRio.Shared.Patients;
+using IxbeRio.Shared.Classes;
+using IxbeRio.Shared.Settings.ConfiguredDevices;
+using IxbeRio.Shared.Settings;
+
+namespace Capture.Webservice.Zeiss
+{
+    public partial class PatientDialog : Form
+    {
+        const int TotalFrames = 8;
+
+        ConfiguredDevice _captureDevice = null;
+
+        public PatientDialog(PatientInfo patientdifo)
+        {
+            InitializeComponent();
+
+            lblID.Text = patientdifo.Id.ToString();
+            lblRecordId.Text = patientdifo.RecordId.ToString();
+            lblName.Text = patientdifo.LastName + ", " + patientdifo.FirstName;
+        }
+
+        public void SetCaptureDevice(ConfiguredDevice device)
+        {
+            _captureDevice = device;
+            lblName.Text = _captureDevice.ToFriendlyString();
+            lblRecordId.Text = _captureDevice.ToModelString();
+        }
+
+        private void CaptureForm_Load(object sender, EventArgs e)
+        {
+        }
+
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            DialogResult = DialogResult.Cancel;
+        }
+
+        private void CaptureForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (e.CloseReason == CloseReason.UserClosing)
+                e.Cancel = true;
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using System.Reflection;
+using IxbeRio.Shared.Plugins;
+using IxbeRio.Shared.Plugins.Interfaces;
+
+namespace Devices.Veatch
+{
+    public class VeatchDevice : GenericPluginDevice, IPluginDeviceDescriptor
+    {
+        /// <summary>
+        /// Hides the base member with new, so it runs only when called through a VeatchDevice
+        /// reference; passes this assembly so resources load from here.
+        /// </summary>
+        public new string GetBaseConfiguration()
+        {
+            return base.GetBaseConfiguration(Assembly.GetExecutingAssembly(), "Veatch");
+        }
+
+        public new string GetPreviewTransform()
+        {
+            return base.GetPreviewTransform(Assembly.GetExecutingAssembly(), "Veatch");
+        }
+    }
+}
