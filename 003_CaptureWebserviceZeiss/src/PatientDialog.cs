@@ -7,8 +7,6 @@ using IxbeRio.Shared.Configuration;
 using IxbeRio.Shared.Encounters;
 using IxbeRio.Shared.Extensions;
 using IxbeRio.Shared.Patients;
-using IxbeRio.Shared.Classes;
-using IxbeRio.Shared.Settings.ConfiguredDevices;
 using IxbeRio.Shared.Settings;
 
 namespace Capture.Webservice.Zeiss

@@ -6,7 +6,6 @@ using System.Xml.Linq;
 using System.Xml.Serialization;
 using System.Xml.Xsl;
 using IxbeRio.Properties;
-using IxbeRio.Shared.Capture;
 using IxbeRio.Shared.Devices;
 using IxbeRio.Shared.Encounters;
 using IxbeRio.Shared.Messages;

@@ -108,6 +108,8 @@ namespace IxbeRio.Shared.Environment
                 filesElement.Add(new XElement("file", file));
             }
 
+            Directory.CreateDirectory(Path.GetDirectoryName(filePath));
+
             // The old file is deleted before writing the new one.
             if (File.Exists(filePath))
             {
