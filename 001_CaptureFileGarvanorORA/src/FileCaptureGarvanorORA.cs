@@ -95,6 +95,7 @@ namespace Capture.File.Garvanor.ORA
 
 						recordFound = true;
 						oraDialog.Close();
+						oraDialog.SelectedMeasurement = null;
 					}
 					catch (TimeoutException)
 					{

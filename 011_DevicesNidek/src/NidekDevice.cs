@@ -1,11 +1,12 @@
 namespace Devices.Nidek {
     using IxbeRio.Shared.Plugins;
+    using IxbeRio.Shared.Plugins.Interfaces;
     using System.Reflection;
 
     /// <summary>
     /// Nidek Device plugins
     /// </summary>
-    public class NidekDevice : GenericPluginDevice {
+    public class NidekDevice : GenericPluginDevice, IPluginDeviceDescriptor {
 
         /// <summary>
         /// Obtain base device configuration Xml

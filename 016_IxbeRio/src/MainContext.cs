@@ -13,7 +13,7 @@ namespace IxbeRio
     {
         public delegate void SwapMainFormDelegate();
         private static MainContext _context;
-        private static Dispatcher _dispatcher;
+        private static WindowsFormsSynchronizationContext _dispatcher;
 
         protected MainContext() : this(null)
         {
@@ -30,9 +30,9 @@ namespace IxbeRio
                 Thread.CurrentThread.CurrentUICulture = new CultureInfo(Properties.Settings.Default.Culture);
             }
             
-            // Captures the dispatcher of the constructing thread. Main builds the context before
-            // Application.Run, so swaps run on that UI thread.
-            _dispatcher = Dispatcher.CurrentDispatcher;
+            // Captures the Windows Forms context of the constructing thread. Main builds the context
+            // before Application.Run, so swaps run on that UI thread.
+            _dispatcher = new WindowsFormsSynchronizationContext();
 
             if (startupForm != null)
             {
@@ -65,15 +65,15 @@ namespace IxbeRio
         }
 
         /// <summary>
-        /// Marshals onto the captured dispatcher so that callers on other threads can swap forms.
+        /// Marshals onto the captured context so that callers on other threads can swap forms.
         /// </summary>
         protected void SwapMainForm(Type newFormType, DialogResult oldFormResult)
         {
-            _dispatcher.Invoke(
-                () =>
+            _dispatcher.Send(
+                state =>
                 {
                     SafeSwapMainForm(newFormType, oldFormResult);
-                }
+                }, null
             );
         }
 

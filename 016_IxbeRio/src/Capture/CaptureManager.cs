@@ -20,6 +20,8 @@ using Resources = IxbeRio.Properties.Resources;
 
 namespace IxbeRio.Capture
 {
+    using Settings = IxbeRio.Properties.Settings;
+
     /// <summary>
     /// One shared instance, created on first GetManager call. The UI thread and the capture worker
     /// communicate only through CaptureState flags and the named pipe.
@@ -101,9 +103,9 @@ namespace IxbeRio.Capture
             EnableWindow(owner.Handle, false);
 
             // Created before the worker starts, so the worker's 5 ms Connect finds an existing
-            // instance. Message mode lets IsMessageComplete mark the end of the worker's single
-            // write.
-            using (var pipe = new NamedPipeServerStream(PipeName, PipeDirection.InOut, 1, PipeTransmissionMode.Message))
+            // instance. Byte mode: the worker closes its end after its single write, which ends
+            // the reads below.
+            using (var pipe = new NamedPipeServerStream(PipeName, PipeDirection.InOut, 1, PipeTransmissionMode.Byte))
             {
                 _captureThread = new Thread(CaptureWorker);
                 // The worker and its plugins run under the configured culture. An empty setting
@@ -164,14 +166,14 @@ namespace IxbeRio.Capture
                 var buffer = new byte[4096];
 
                 // Reached only after both success flags are set. Reads 4096-byte chunks until the
-                // worker's message is complete.
+                // worker closes its end of the pipe.
                 pipe.WaitForConnection();
-                do
+                int count;
+                while ((count = pipe.Read(buffer, 0, buffer.Length)) > 0)
                 {
-                    var count = pipe.Read(buffer, 0, buffer.Length);
                     var rebuild = Encoding.UTF8.GetString(buffer, 0, count);
                     builder.Append(rebuild);
-                } while (!pipe.IsMessageComplete);
+                }
 
                 pipe.Dispose();
 
@@ -407,6 +409,7 @@ namespace IxbeRio.Capture
                                         // Send the data to the main thread
                                         clientStream.Write(blob, 0, blob.Length);
                                     }
+                                    clientStream.Dispose();
                                 }
                             }
                             catch (Exception)

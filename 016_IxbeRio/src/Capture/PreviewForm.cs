@@ -175,6 +175,8 @@ namespace IxbeRio.Capture
         {
             using (var reader = new PreviewSource())
             {
+                reader.SetSource(_previewData.Data.ToString());
+                reader.ShowDialog(this);
             }
         }
     }

@@ -3,6 +3,8 @@ using IxbeRio.Shared.Services;
 
 namespace IxbeRio.Factories
 {
+    using Settings = IxbeRio.Properties.Settings;
+
     /// <summary>
     /// Every call builds a new service with connection details from user settings. Callers own it
     /// and dispose it, as the using blocks in LoginForm do.

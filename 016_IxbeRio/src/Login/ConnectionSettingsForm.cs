@@ -9,6 +9,8 @@ using System.Windows.Forms;
 
 namespace IxbeRio.Login
 {
+    using Settings = IxbeRio.Properties.Settings;
+
     public class ConnectionSettingsForm : Form
     {
         private IContainer components;

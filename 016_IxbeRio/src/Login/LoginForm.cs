@@ -15,6 +15,8 @@ using Resources = IxbeRio.Properties.Resources;
 
 namespace IxbeRio.Login
 {
+    using Settings = IxbeRio.Properties.Settings;
+
     public partial class LoginForm : Form
     {
         /// <summary>

@@ -98,6 +98,7 @@ namespace IxbeRio.Settings
             // AddDeviceForm
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(377, 510);
             this.Controls.Add(this.tvDeviceList);
             this.Controls.Add(this.btnAddDevice);
             this.Controls.Add(this.btnCancel);

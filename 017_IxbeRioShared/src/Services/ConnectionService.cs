@@ -22,7 +22,11 @@ namespace IxbeRio.Shared.Services
             }
             catch (WebException ex)
             {
-                return ex.Response != null;
+                // The refusal's response is closed so that its connection is free for later calls.
+                using (ex.Response)
+                {
+                    return ex.Response != null;
+                }
             }
             catch (Exception)
             {

@@ -1,3 +1,5 @@
+using System;
+using System.Net;
 using System.ServiceModel;
 using System.ServiceModel.Security;
 using IxbeRio.Shared.Exceptions;
@@ -26,8 +28,10 @@ namespace IxbeRio.Shared.Services
             {
                 throw new UserException(ex.Message, ex);
             }
-            catch (MessageSecurityException ex)
+            catch (Exception ex) when (ex is MessageSecurityException
+                || (ex as WebException)?.Response is HttpWebResponse response && response.StatusCode == HttpStatusCode.Unauthorized)
             {
+                // A refused service account: MessageSecurityException on .NET, a 401 WebException on Mono.
                 throw new UserException(ex.Message, ex);
             }
         }
