@@ -13,7 +13,7 @@ INSTRUMENT=$(mktemp -u /tmp/instrument.XXXXXX)
 
 socat -d -d pty,raw,echo=0,link="$INSTRUMENT" pty,raw,echo=0,link="$PORT" &
 SOCAT=$!
-trap 'kill $SOCAT 2>/dev/null || true' EXIT
+trap 'kill $SOCAT 2>/dev/null; wait' EXIT
 while [ ! -e "$INSTRUMENT" ] || [ ! -e "$PORT" ]; do sleep 0.1; done
 # Both ends stay open here, so socat keeps running when the program closes its port.
 exec 3<>"$INSTRUMENT" 4<"$PORT"
