@@ -58,7 +58,7 @@ namespace IxbeRio.Tests
                 worker.Start();
 
                 // Nothing is sent yet: the capture waits for the instrument, then for the quiet line.
-                Assert.False(worker.Join(1500));
+                Assert.False(worker.Join(1500), captured?.ToString());
                 instrument.StandardInput.WriteLine();
                 instrument.StandardInput.Flush();
                 Assert.True(worker.Join(10000));

@@ -42,11 +42,6 @@ namespace IxbeRio.Tests
             {
                 WaitFor(() => { try { new TcpClient("127.0.0.1", port).Close(); return true; } catch (SocketException) { return false; } });
                 EncounterManager.GetManager().SetEncounter(new Encounter { Id = 5, Patient = new Patient { FirstName = "Ann", LastName = "Lee", Gender = "Female" } });
-                AppDomain.CurrentDomain.AssemblyResolve += (s, e) =>
-                {
-                    string dll = Path.Combine(root, "bin/Plugins", new System.Reflection.AssemblyName(e.Name).Name + ".dll");
-                    return File.Exists(dll) ? System.Reflection.Assembly.LoadFrom(dll) : null;
-                };
                 DeviceRecord record = PluginManager.GetManager(Path.Combine(root, "bin/Plugins"), true).Devices
                     .Single(d => d.Device.DeviceManufacturer == "Zeiss" && d.Device.DeviceModel == "i.Profiler");
                 var config = new Config(record.Device.GetBaseConfiguration());
@@ -55,7 +50,7 @@ namespace IxbeRio.Tests
                 // The capture worker opens the dialog without ShowDialog; the test drives it through Invoke.
                 var state = new CaptureState();
                 Stream captured = null;
-                var worker = new Thread(() => { try { captured = record.CapturePlugin.AcquireData(config, state); } catch (Exception ex) { Console.Error.WriteLine("DBG " + ex); } });
+                var worker = new Thread(() => captured = record.CapturePlugin.AcquireData(config, state));
                 worker.Start();
                 Form dialog = null;
                 Assert.True(WaitFor(() => (dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == "iProfilerDialog")) != null));

@@ -39,6 +39,9 @@ namespace Capture.Webservice.Zeiss
 
         private void btnOK_Click(object sender, EventArgs e)
         {
+            // Mono reports the close that DialogResult causes as UserClosing, which the handler
+            // below refuses; the OK button must still close the dialog.
+            FormClosing -= CaptureForm_FormClosing;
             DialogResult = DialogResult.Cancel;
         }
 

@@ -31,7 +31,10 @@ namespace IxbeRio
             }
             
             // Captures the Windows Forms context of the constructing thread. Main builds the context
-            // before Application.Run, so swaps run on that UI thread.
+            // before Application.Run, so swaps run on that UI thread. It is not installed as the
+            // thread's current context: under Mono, web requests resume on the current context, so
+            // the service calls the forms make on this thread would wait on themselves.
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             _dispatcher = new WindowsFormsSynchronizationContext();
 
             if (startupForm != null)

@@ -586,19 +586,33 @@ namespace Capture.Webservice.Zeiss.iProfiler.iProfilerWebService {
         }
         
         public string GetDeviceID() {
-            return base.Channel.GetDeviceID();
+            return PatientDataClient.WithoutSynchronizationContext(() => base.Channel.GetDeviceID());
         }
         
         public MeasurementListResponse GetMeasurementsList(MeasurementListRequest request) {
-            return base.Channel.GetMeasurementsList(request);
+            return PatientDataClient.WithoutSynchronizationContext(() => base.Channel.GetMeasurementsList(request));
         }
         
         public iProfiler GetPatientMeasurement(MeasurementDataRequest request) {
-            return base.Channel.GetPatientMeasurement(request);
+            return PatientDataClient.WithoutSynchronizationContext(() => base.Channel.GetPatientMeasurement(request));
         }
         
         public PatientInfo UpdatePatient(PatientInfo patient) {
-            return base.Channel.UpdatePatient(patient);
+            return PatientDataClient.WithoutSynchronizationContext(() => base.Channel.UpdatePatient(patient));
+        }
+        
+        // Under Mono a call made on a thread that has a Windows Forms SynchronizationContext (the
+        // dialog's thread) can block until it times out, because the HTTP completion is posted to
+        // that blocked thread; so the calls run without one.
+        private static T WithoutSynchronizationContext<T>(System.Func<T> call) {
+            System.Threading.SynchronizationContext context = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+            try {
+                return call();
+            }
+            finally {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(context);
+            }
         }
         
         // A plug-in has no app.config of its own, so the endpoint's binding is built here by its
