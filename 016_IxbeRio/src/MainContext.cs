@@ -13,7 +13,7 @@ namespace IxbeRio
     {
         public delegate void SwapMainFormDelegate();
         private static MainContext _context;
-        private static WindowsFormsSynchronizationContext _dispatcher;
+        private static Control _dispatcher;
 
         protected MainContext() : this(null)
         {
@@ -30,12 +30,14 @@ namespace IxbeRio
                 Thread.CurrentThread.CurrentUICulture = new CultureInfo(Properties.Settings.Default.Culture);
             }
             
-            // Captures the Windows Forms context of the constructing thread. Main builds the context
-            // before Application.Run, so swaps run on that UI thread. It is not installed as the
-            // thread's current context: under Mono, web requests resume on the current context, so
-            // the service calls the forms make on this thread would wait on themselves.
+            // A control made on the constructing thread marshals the swaps onto it. Main builds the
+            // context before Application.Run, so swaps run on that UI thread. (Mono's
+            // WindowsFormsSynchronizationContext sends to the first thread that used Windows Forms.)
+            // No synchronization context is installed on this thread: under Mono, web requests
+            // resume on the current context, so the forms' service calls would wait on themselves.
             WindowsFormsSynchronizationContext.AutoInstall = false;
-            _dispatcher = new WindowsFormsSynchronizationContext();
+            _dispatcher = new Control();
+            _dispatcher.CreateControl();
 
             if (startupForm != null)
             {
@@ -68,15 +70,15 @@ namespace IxbeRio
         }
 
         /// <summary>
-        /// Marshals onto the captured context so that callers on other threads can swap forms.
+        /// Marshals onto the UI thread's control so that callers on other threads can swap forms.
         /// </summary>
         protected void SwapMainForm(Type newFormType, DialogResult oldFormResult)
         {
-            _dispatcher.Send(
-                state =>
+            _dispatcher.Invoke(
+                new MethodInvoker(() =>
                 {
                     SafeSwapMainForm(newFormType, oldFormResult);
-                }, null
+                })
             );
         }
 
