@@ -24,6 +24,10 @@ namespace IxbeRio.Main
             this.btnRefresh = new System.Windows.Forms.Button();
             this.btnLogout = new System.Windows.Forms.Button();
             this.grpDevices = new System.Windows.Forms.GroupBox();
+            this.lbDevices = new System.Windows.Forms.ListBox();
+            this.btnAddDevice = new System.Windows.Forms.Button();
+            this.btnDeviceSettings = new System.Windows.Forms.Button();
+            this.btnCapture = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // lblEncounters
@@ -94,7 +98,6 @@ namespace IxbeRio.Main
             // 
             // grpDevices
             // 
-            // The device part of the main window goes here.
             this.grpDevices.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Right)));
             this.grpDevices.Location = new System.Drawing.Point(404, 26);
             this.grpDevices.Name = "grpDevices";
@@ -102,6 +105,53 @@ namespace IxbeRio.Main
             this.grpDevices.TabIndex = 2;
             this.grpDevices.TabStop = false;
             this.grpDevices.Text = "Devices";
+            this.grpDevices.Controls.Add(this.lbDevices);
+            this.grpDevices.Controls.Add(this.btnAddDevice);
+            this.grpDevices.Controls.Add(this.btnDeviceSettings);
+            this.grpDevices.Controls.Add(this.btnCapture);
+            // 
+            // lbDevices
+            // 
+            this.lbDevices.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.lbDevices.Location = new System.Drawing.Point(8, 20);
+            this.lbDevices.DisplayMember = "FriendlyName";
+            this.lbDevices.Name = "lbDevices";
+            this.lbDevices.Size = new System.Drawing.Size(208, 212);
+            this.lbDevices.TabIndex = 0;
+            // 
+            // btnAddDevice
+            // 
+            this.btnAddDevice.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.btnAddDevice.Location = new System.Drawing.Point(8, 244);
+            this.btnAddDevice.Name = "btnAddDevice";
+            this.btnAddDevice.Size = new System.Drawing.Size(100, 36);
+            this.btnAddDevice.TabIndex = 1;
+            this.btnAddDevice.Text = "Add Device";
+            this.btnAddDevice.UseVisualStyleBackColor = true;
+            this.btnAddDevice.Click += new System.EventHandler(this.btnAddDevice_Click);
+            // 
+            // btnDeviceSettings
+            // 
+            this.btnDeviceSettings.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnDeviceSettings.Location = new System.Drawing.Point(116, 244);
+            this.btnDeviceSettings.Name = "btnDeviceSettings";
+            this.btnDeviceSettings.Size = new System.Drawing.Size(100, 36);
+            this.btnDeviceSettings.TabIndex = 2;
+            this.btnDeviceSettings.Text = "Settings";
+            this.btnDeviceSettings.UseVisualStyleBackColor = true;
+            this.btnDeviceSettings.Click += new System.EventHandler(this.btnDeviceSettings_Click);
+            // 
+            // btnCapture
+            // 
+            this.btnCapture.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.btnCapture.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(210)))), ((int)(((byte)(227)))), ((int)(((byte)(189)))));
+            this.btnCapture.Location = new System.Drawing.Point(8, 288);
+            this.btnCapture.Name = "btnCapture";
+            this.btnCapture.Size = new System.Drawing.Size(208, 40);
+            this.btnCapture.TabIndex = 3;
+            this.btnCapture.Text = "Capture";
+            this.btnCapture.UseVisualStyleBackColor = false;
+            this.btnCapture.Click += new System.EventHandler(this.btnCapture_Click);
             // 
             // PatientForm
             // 
@@ -130,5 +180,9 @@ namespace IxbeRio.Main
         private System.Windows.Forms.Button btnRefresh;
         private System.Windows.Forms.Button btnLogout;
         private System.Windows.Forms.GroupBox grpDevices;
+        private System.Windows.Forms.ListBox lbDevices;
+        private System.Windows.Forms.Button btnAddDevice;
+        private System.Windows.Forms.Button btnDeviceSettings;
+        private System.Windows.Forms.Button btnCapture;
     }
 }

@@ -1,12 +1,18 @@
+using IxbeRio.Capture;
 using IxbeRio.Factories;
 using IxbeRio.Login;
+using IxbeRio.Settings;
+using IxbeRio.Shared.Devices;
 using IxbeRio.Shared.Encounters;
 using IxbeRio.Shared.Patients;
 using IxbeRio.Shared.Services;
+using IxbeRio.Shared.Settings;
 using IxbeRio.Shared.Users;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using System.Xml.Linq;
+using Resources = IxbeRio.Properties.Resources;
 
 namespace IxbeRio.Main
 {
@@ -25,6 +31,7 @@ namespace IxbeRio.Main
         {
             SessionManager.GetManager().SessionTimedOut += SessionManager_SessionTimedOut;
             LoadEncounters();
+            LoadDevices();
         }
 
         private void PatientForm_FormClosed(object sender, FormClosedEventArgs e)
@@ -56,6 +63,80 @@ namespace IxbeRio.Main
                     }
                     lvEncounters.Items.Add(item);
                 }
+            }
+        }
+
+        private void LoadDevices()
+        {
+            lbDevices.Items.Clear();
+            foreach (ConfiguredDevice device in ConfiguredDeviceManager.GetManager().DeviceList)
+            {
+                lbDevices.Items.Add(device);
+            }
+        }
+
+        /// <summary>
+        /// The added device joins the list, which is kept in the user settings.
+        /// </summary>
+        private void btnAddDevice_Click(object sender, EventArgs e)
+        {
+            SessionManager.GetManager().ResetTimeout();
+            using (var addDeviceForm = new AddDeviceForm())
+            {
+                if (addDeviceForm.ShowDialog(this) == DialogResult.OK)
+                {
+                    AddDevice(addDeviceForm.GetSelectedDevice());
+                }
+            }
+        }
+
+        internal void AddDevice(ConfiguredDevice device)
+        {
+            var deviceList = ConfiguredDeviceManager.GetManager().DeviceList;
+            deviceList.Add(device);
+            Properties.Settings.Default.ConfiguredDevices = deviceList;
+            Properties.Settings.Default.Save();
+            LoadDevices();
+        }
+
+        private void btnDeviceSettings_Click(object sender, EventArgs e)
+        {
+            SessionManager.GetManager().ResetTimeout();
+            var device = lbDevices.SelectedItem as ConfiguredDevice;
+            if (device == null)
+            {
+                return;
+            }
+
+            using (var deviceSettingsForm = new DeviceSettingsForm(device))
+            {
+                deviceSettingsForm.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
+        /// Captures with the chosen device for the current encounter, again while the preview
+        /// answers Re-capture.
+        /// </summary>
+        private void btnCapture_Click(object sender, EventArgs e)
+        {
+            SessionManager.GetManager().ResetTimeout();
+            var device = lbDevices.SelectedItem as ConfiguredDevice;
+            if (device == null)
+            {
+                return;
+            }
+
+            if (!EncounterManager.GetManager().IsEncounterSet())
+            {
+                MessageBox.Show(this, Resources.SelectEncounter, Resources.DataCapture, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+
+            CapturedData data;
+            XElement addondata;
+            while (CaptureManager.GetManager().CaptureData(device, out data, out addondata, this) == DialogResult.Retry)
+            {
             }
         }
 

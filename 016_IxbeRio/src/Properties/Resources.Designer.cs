@@ -247,6 +247,14 @@ namespace IxbeRio.Properties
             }
         }
 
+        public static string SelectEncounter
+        {
+            get
+            {
+                return ResourceManager.GetString("SelectEncounter", resourceCulture);
+            }
+        }
+
         public static string PluginLoading
         {
             get
