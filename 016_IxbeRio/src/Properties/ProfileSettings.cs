@@ -1,19 +1,11 @@
 namespace IxbeRio.Properties
 {
-    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "16.10.0.0")]
-    internal sealed partial class SettingsProductionUS : global::System.Configuration.ApplicationSettingsBase
+    /// <summary>
+    /// The connection values saved for one environment profile. Each profile is its own settings
+    /// class, so each keeps its own values in the user settings.
+    /// </summary>
+    internal abstract class ProfileSettings : global::System.Configuration.ApplicationSettingsBase
     {
-        private static SettingsProductionUS defaultInstance = ((SettingsProductionUS)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new SettingsProductionUS())));
-
-        public static SettingsProductionUS Default
-        {
-            get
-            {
-                return defaultInstance;
-            }
-        }
-
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("True")]
@@ -88,5 +80,25 @@ namespace IxbeRio.Properties
                 this["ServiceLocationId"] = value;
             }
         }
+    }
+
+    internal sealed class SettingsProductionCA : ProfileSettings
+    {
+        public static SettingsProductionCA Default { get; } = (SettingsProductionCA)Synchronized(new SettingsProductionCA());
+    }
+
+    internal sealed class SettingsProductionUS : ProfileSettings
+    {
+        public static SettingsProductionUS Default { get; } = (SettingsProductionUS)Synchronized(new SettingsProductionUS());
+    }
+
+    internal sealed class SettingsSandboxCA : ProfileSettings
+    {
+        public static SettingsSandboxCA Default { get; } = (SettingsSandboxCA)Synchronized(new SettingsSandboxCA());
+    }
+
+    internal sealed class SettingsSandboxUS : ProfileSettings
+    {
+        public static SettingsSandboxUS Default { get; } = (SettingsSandboxUS)Synchronized(new SettingsSandboxUS());
     }
 }
