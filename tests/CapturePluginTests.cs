@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using IxbeRio.Shared.Configuration;
@@ -12,31 +11,15 @@ using IxbeRio.Shared.FileWatch;
 using IxbeRio.Shared.Plugins;
 using IxbeRio.Shared.Plugins.Interfaces;
 using Xunit;
+using static IxbeRio.Tests.Support;
 
 namespace IxbeRio.Tests
 {
     public class CapturePluginTests
     {
-        private static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../.."));
-
-        static CapturePluginTests()
-        {
-            // Plug-ins that use other plug-ins (Capture.File) find them in Plugins, as the program's probing path does.
-            AppDomain.CurrentDomain.AssemblyResolve += (s, e) =>
-            {
-                string dll = Path.Combine(Root, "bin/Plugins", new AssemblyName(e.Name).Name + ".dll");
-                return File.Exists(dll) ? Assembly.LoadFrom(dll) : null;
-            };
-        }
-
         private static DeviceRecord Device(string capturePluginId)
         {
-            return PluginManager.GetManager(Path.Combine(Root, "bin/Plugins"), true).Devices.First(d => d.Device.CapturePluginId == capturePluginId);
-        }
-
-        private static string TempDir()
-        {
-            return Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
+            return Support.Plugins().Devices.First(d => d.Device.CapturePluginId == capturePluginId);
         }
 
         [Fact]
@@ -128,14 +111,6 @@ namespace IxbeRio.Tests
             DirectoryWatch.LoadDataSource(offered, dir, config.Root.Element("fileConnection").Element("fileFilter").Value);
             Assert.Empty(offered);
             Assert.Equal("<data/>", File.ReadAllText(Directory.GetFiles(dir).Single()));
-        }
-
-        private static bool WaitFor(Func<bool> condition)
-        {
-            for (int i = 0; i < 100; i++, Thread.Sleep(100))
-                if (condition())
-                    return true;
-            return false;
         }
     }
 }

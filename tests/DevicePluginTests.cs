@@ -16,19 +16,7 @@ namespace IxbeRio.Tests
 {
     public class DevicePluginTests
     {
-        private static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../.."));
-
-        static DevicePluginTests()
-        {
-            // The program finds plug-in dependencies through its probing path; the test host has none.
-            AppDomain.CurrentDomain.AssemblyResolve += (s, e) =>
-            {
-                string dll = Path.Combine(Root, "bin/Plugins", new AssemblyName(e.Name).Name + ".dll");
-                return File.Exists(dll) ? Assembly.LoadFrom(dll) : null;
-            };
-        }
-
-        private static PluginManager Manager() => PluginManager.GetManager(Path.Combine(Root, "bin/Plugins"));
+        private static PluginManager Manager() => Support.Plugins(false);
 
         public static IEnumerable<object[]> DeviceIds() => Manager().Devices.Select(d => new object[] { d.Device.DeviceId });
 
@@ -66,7 +54,7 @@ namespace IxbeRio.Tests
             DeviceRecord record = Manager().GetDeviceRecord(deviceId);
             var state = new CaptureState();
             XElement formatted;
-            using (Stream data = File.OpenRead(Path.Combine(Root, "tests/data", sample)))
+            using (Stream data = File.OpenRead(Path.Combine(Support.Root, "tests/data", sample)))
             {
                 formatted = record.FormatPlugin.FormatData(new Config(record.Device.GetBaseConfiguration()), data, state);
             }

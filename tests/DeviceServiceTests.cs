@@ -1,8 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using System.Xml.Linq;
 using IxbeRio.Factories;
@@ -27,12 +25,7 @@ namespace IxbeRio.Tests
 
         public DeviceServiceTests()
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            _stub = new DeviceServiceStub(port, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sample-data.xml"), _output);
-            _stub.Start();
+            _stub = Support.StartDeviceService(_output);
         }
 
         public void Dispose()

@@ -1,20 +1,12 @@
 using System;
-using System.Collections.Concurrent;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Reflection;
-using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 using IxbeRio.Login;
 using IxbeRio.Main;
 using IxbeRio.Properties;
-using IxbeRio.Shared.Environment;
 using IxbeRio.Shared.Patients;
 using IxbeRio.Shared.Users;
-using Stubs.DeviceService;
 using Xunit;
 
 // The session, the current encounter and the settings are process-wide, as in the program, so test
@@ -26,90 +18,10 @@ namespace IxbeRio.Tests
     using Settings = IxbeRio.Properties.Settings;
 
     /// <summary>
-    /// The program's windows against the device service stand-in. They all run on one UI thread,
-    /// which owns MainContext as the program's main thread does.
+    /// The sign-in, the connection settings and the main window.
     /// </summary>
-    public class ProgramTests : IDisposable
+    public class ProgramTests : ProgramTestBase
     {
-        private static readonly BlockingCollection<Action> UiWork = new BlockingCollection<Action>();
-        private readonly string _output = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-        private readonly DeviceServiceStub _stub;
-
-        static ProgramTests()
-        {
-            var ui = new Thread(() => { foreach (var action in UiWork.GetConsumingEnumerable()) action(); }) { IsBackground = true };
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.Start();
-        }
-
-        public ProgramTests()
-        {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            _stub = new DeviceServiceStub(port, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sample-data.xml"), _output);
-            _stub.Start();
-            // AppInfo reads the entry assembly, which is IxbeRio.exe in the program but none in the test host.
-            Version version = typeof(AppInfo).Assembly.GetName().Version;
-            typeof(AppInfo).GetField("_version", BindingFlags.NonPublic | BindingFlags.Static)
-                .SetValue(null, new ApplicationVersion(version.Major, version.Minor, version.Build));
-            OnUi(() =>
-            {
-                MainContext.GetContext();
-                Settings.Default.ServiceUrl = _stub.Url;
-                Settings.Default.ServiceUsername = "ixberio";
-                Settings.Default.ServicePassword = "device-pass";
-                Settings.Default.ServiceLocationId = 1;
-                Settings.Default.ConnectionConfigured = true;
-                Settings.Default.CurrentProfile = "";
-            });
-        }
-
-        public void Dispose()
-        {
-            OnUi(() =>
-            {
-                SessionManager.GetManager().Logout();
-                SessionManager.GetManager().Timeout = TimeSpan.FromMinutes(30);
-                if (!(MainContext.GetContext().MainForm is LoginForm))
-                    MainContext.GetContext().SwapMainForm<LoginForm>();
-            });
-            _stub.Dispose();
-            Directory.Delete(_output, true);
-        }
-
-        private static void OnUi(Action action)
-        {
-            ExceptionDispatchInfo error = null;
-            using (var done = new ManualResetEventSlim())
-            {
-                UiWork.Add(() =>
-                {
-                    try { action(); }
-                    catch (Exception e) { error = ExceptionDispatchInfo.Capture(e); }
-                    finally { done.Set(); }
-                });
-                done.Wait();
-            }
-            error?.Throw();
-        }
-
-        private static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
-        }
-
-        private static Form SignIn()
-        {
-            var login = MainContext.GetContext().MainForm;
-            login.Show();
-            Find<TextBox>(login, "txtUsername").Text = "jsmith";
-            Find<TextBox>(login, "txtPassword").Text = "secret";
-            Find<Button>(login, "btnLogin").PerformClick();
-            return MainContext.GetContext().MainForm;
-        }
-
         [Fact]
         public void ConnectionSettingsAreSavedForTheChosenProfileAndReadBack()
         {

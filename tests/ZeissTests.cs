@@ -12,6 +12,7 @@ using IxbeRio.Shared.Encounters;
 using IxbeRio.Shared.Patients;
 using IxbeRio.Shared.Plugins;
 using Xunit;
+using static IxbeRio.Tests.Support;
 
 namespace IxbeRio.Tests
 {
@@ -29,20 +30,16 @@ namespace IxbeRio.Tests
         [Fact]
         public void CaptureListsThePatientsMeasurementsWithinTheTimespanAndReturnsTheSelectedOne()
         {
-            string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../.."));
             string dataFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
             File.WriteAllText(dataFile, Data);
-            var listener = new TcpListener(System.Net.IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
+            int port = FreePort();
 
-            using (Process stub = Process.Start(new ProcessStartInfo("mono", $"{root}/stubs/iProfiler/bin/Debug/iProfilerStub.exe {port} {dataFile}") { UseShellExecute = false }))
+            using (Process stub = Process.Start(new ProcessStartInfo("mono", $"{Root}/stubs/iProfiler/bin/Debug/iProfilerStub.exe {port} {dataFile}") { UseShellExecute = false }))
             try
             {
-                WaitFor(() => { try { new TcpClient("127.0.0.1", port).Close(); return true; } catch (SocketException) { return false; } });
+                WaitFor(() => { try { new TcpClient("127.0.0.1", port).Close(); return true; } catch (SocketException) { return false; } }, 300);
                 EncounterManager.GetManager().SetEncounter(new Encounter { Id = 5, Patient = new Patient { FirstName = "Ann", LastName = "Lee", Gender = "Female" } });
-                DeviceRecord record = PluginManager.GetManager(Path.Combine(root, "bin/Plugins"), true).Devices
+                DeviceRecord record = Plugins().Devices
                     .Single(d => d.Device.DeviceManufacturer == "Zeiss" && d.Device.DeviceModel == "i.Profiler");
                 var config = new Config(record.Device.GetBaseConfiguration());
                 config.Root.Element("webserviceConnection").Element("url").SetValue($"http://127.0.0.1:{port}/");
@@ -53,7 +50,7 @@ namespace IxbeRio.Tests
                 var worker = new Thread(() => captured = record.CapturePlugin.AcquireData(config, state));
                 worker.Start();
                 Form dialog = null;
-                Assert.True(WaitFor(() => (dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == "iProfilerDialog")) != null));
+                Assert.True(WaitFor(() => (dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == "iProfilerDialog")) != null, 300));
 
                 dialog.Invoke((Action)(() =>
                 {
@@ -85,14 +82,6 @@ namespace IxbeRio.Tests
             {
                 stub.Kill();
             }
-        }
-
-        private static bool WaitFor(Func<bool> condition)
-        {
-            for (int i = 0; i < 300; i++, Thread.Sleep(100))
-                if (condition())
-                    return true;
-            return false;
         }
     }
 }

@@ -83,9 +83,12 @@ namespace IxbeRio.Main
             SessionManager.GetManager().ResetTimeout();
             using (var addDeviceForm = new AddDeviceForm())
             {
+                // Read while the form is open: Mono's TreeView forgets its selection with its handle.
+                ConfiguredDevice device = null;
+                addDeviceForm.FormClosing += (s, args) => device = addDeviceForm.GetSelectedDevice();
                 if (addDeviceForm.ShowDialog(this) == DialogResult.OK)
                 {
-                    AddDevice(addDeviceForm.GetSelectedDevice());
+                    AddDevice(device);
                 }
             }
         }
