@@ -54,7 +54,7 @@ namespace Capture.File
             this.lbFolder.AutoEllipsis = true;
             this.lbFolder.Location = new System.Drawing.Point(62, 12);
             this.lbFolder.Name = "lbFolder";
-            this.lbFolder.Size = new System.Drawing.Size(410, 13);
+            this.lbFolder.Size = new System.Drawing.Size(410, 16);
             this.lbFolder.TabIndex = 1;
             // 
             // dgvFileList
@@ -125,8 +125,8 @@ namespace Capture.File
             // FileCaptureDialog
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(484, 396);
             this.ControlBox = false;
+            this.ClientSize = new System.Drawing.Size(484, 396);
             this.Controls.Add(this.btnSelect);
             this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.dgvFileList);
