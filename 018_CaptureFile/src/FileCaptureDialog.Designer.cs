@@ -126,7 +126,6 @@ namespace Capture.File
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ControlBox = false;
-            this.ClientSize = new System.Drawing.Size(484, 396);
             this.Controls.Add(this.btnSelect);
             this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.dgvFileList);
@@ -140,6 +139,7 @@ namespace Capture.File
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Select the data file";
             this.TopMost = true;
+            this.ClientSize = new System.Drawing.Size(484, 396);
             this.Load += new System.EventHandler(this.FileCaptureDialog_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dgvFileList)).EndInit();
             this.ResumeLayout(false);
