@@ -1,3 +1,5 @@
+// Stand-in for the EHR's device web service (see Program.cs): serves the `device` contract from
+// the data file and stores what is sent.
 using System;
 using System.Collections.Generic;
 using System.IO;
