@@ -1,8 +1,9 @@
 namespace IxbeRio.Properties
 {
     /// <summary>
-    /// The connection values saved for one environment profile. Each profile is its own settings
-    /// class, so each keeps its own values in the user settings.
+    /// The connection values saved for one environment profile, and by the main settings for the
+    /// connection in use. Each is its own settings class, so each keeps its own values in the user
+    /// settings.
     /// </summary>
     internal abstract class ProfileSettings : global::System.Configuration.ApplicationSettingsBase
     {
