@@ -98,6 +98,17 @@ namespace IxbeRio.Tests
         }
 
         [Fact]
+        public void FileCaptureAnswersThePingOnlyWhenItsFolderExists()
+        {
+            string dir = TempDir();
+            Func<string, Config> config = path => new Config($"<config><fileConnection><path>{path}</path><fileFilter>.xml</fileFilter><readTimeout>1000</readTimeout></fileConnection></config>");
+            ICapturePlugin capture = Device("CAPTURE_FILE").CapturePlugin;
+
+            Assert.True(capture.PingDevice(config(dir)));
+            Assert.False(capture.PingDevice(config(Path.Combine(dir, "NoSuchFolder"))));
+        }
+
+        [Fact]
         public void AfterSubmissionTheCapturedFileIsRenamedAndNoLongerOffered()
         {
             string dir = TempDir(), file = Path.Combine(dir, "cbox.xml");

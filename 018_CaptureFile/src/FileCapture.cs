@@ -81,11 +81,12 @@ namespace Capture.File
         #region Ping methods
 
         /// <summary>
-        /// No connection is attempted; a missing folder is reported when the dialog opens.
+        /// No connection is attempted; a configured folder that does not exist answers false, so the
+        /// capture is not started and the device connection error is shown.
         /// </summary>
         public bool PingDevice(Config config)
         {
-            return true;
+            return Directory.Exists(new FileConfig(config).Path);
         }
 
         #endregion

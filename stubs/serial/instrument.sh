@@ -5,7 +5,7 @@
 # Usage: stubs/serial/instrument.sh FILE [PORT]
 #   PORT defaults to /dev/ttyUSB-instrument (a /dev/tty* name, so Device Settings lists it).
 # The program must run with the modem-line library preloaded:
-#   LD_PRELOAD=/work/main/bin/libmodemlines.so mono IxbeRio.exe
+#   cd bin && LD_PRELOAD=$PWD/libmodemlines.so mono IxbeRio.exe
 set -euo pipefail
 FILE=$1
 PORT=${2:-/dev/ttyUSB-instrument}
