@@ -29,8 +29,7 @@ namespace Capture.Webservice.Zeiss
         public void SetCaptureDevice(ConfiguredDevice device)
         {
             _captureDevice = device;
-            lblName.Text = _captureDevice.ToFriendlyString();
-            lblRecordId.Text = _captureDevice.ToModelString();
+            lblCaptureFrom.Text = "The patient was sent to " + _captureDevice.ToFriendlyString() + ":";
         }
 
         private void CaptureForm_Load(object sender, EventArgs e)

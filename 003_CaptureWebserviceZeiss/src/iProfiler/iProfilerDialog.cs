@@ -39,16 +39,9 @@ namespace Capture.Webservice.Zeiss.iProfiler
             _svcIProfilerClient.ClientCredentials.UserName.Password = wsConfig.Password;
             TimespanInDays = wsConfig.TimespanInDays;
 
-            Uri serviceUri;
-            string serviceHost = Uri.TryCreate(serviceURL, UriKind.Absolute, out serviceUri) ? serviceUri.Host : null;
             System.Net.ServicePointManager.ServerCertificateValidationCallback = delegate (object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, System.Net.Security.SslPolicyErrors sslPolicyErrors)
             {
-                if (sslPolicyErrors == System.Net.Security.SslPolicyErrors.None)
-                    return true;
-
-                var request = sender as System.Net.HttpWebRequest;
-                return serviceHost != null && request != null
-                    && string.Equals(request.RequestUri.Host, serviceHost, StringComparison.OrdinalIgnoreCase);
+                return sslPolicyErrors == System.Net.Security.SslPolicyErrors.None;
             };
 
             _dataSource = new BindingList<MeasurementDisplay>();
@@ -172,6 +165,8 @@ namespace Capture.Webservice.Zeiss.iProfiler
 
             public static bool operator ==(MeasurementFile d1, MeasurementFile d2)
             {
+                if (ReferenceEquals(d1, null) || ReferenceEquals(d2, null))
+                    return ReferenceEquals(d1, d2);
                 return (d1.data == d2.data);
             }
 
@@ -208,7 +203,7 @@ namespace Capture.Webservice.Zeiss.iProfiler
                 set
                 {
                     this.datafile = value;
-                    this.NotifyPropertyChanged("Name");
+                    this.NotifyPropertyChanged("FileName");
                     this.NotifyPropertyChanged("Size");
                     this.NotifyPropertyChanged("LastWriteTime");
                 }
@@ -258,7 +253,7 @@ namespace Capture.Webservice.Zeiss.iProfiler
 
             public override bool Equals(object obj)
             {
-                return this == (MeasurementFile)obj;
+                return this == (obj as MeasurementFile);
             }
         }
 
