@@ -47,6 +47,9 @@ namespace IxbeRio.Tests
                 Assert.Equal(_stub.Url, SettingsSandboxUS.Default.ServiceUrl);
                 Assert.Equal(2, SettingsSandboxUS.Default.ServiceLocationId);
                 Assert.Equal("US TEST", ProfileName.GetEnvironmentDesc());
+                Assert.Equal("device-pass", SettingsSandboxUS.Default.ServicePassword);
+                // What the user settings file holds.
+                Assert.NotEqual("device-pass", SettingsSandboxUS.Default["ServicePassword"]);
 
                 using (var form = new ConnectionSettingsForm())
                 {
@@ -72,6 +75,18 @@ namespace IxbeRio.Tests
                 Assert.Equal(0, list.Items[0].ImageIndex);
                 list.Items[1].Selected = true;
                 Assert.Equal(5002, EncounterManager.GetManager().GetEncounter().Id);
+            });
+        }
+
+        [Fact]
+        public void LoginCanBeTriedAgainWhenTheServiceCannotBeReached()
+        {
+            OnUi(() =>
+            {
+                Settings.Default.ServiceUrl = $"http://127.0.0.1:{Support.FreePort()}/ws/services/device";
+                var login = MainContext.GetContext().MainForm;
+                Assert.ThrowsAny<Exception>(() => SignIn());
+                Assert.True(Find<Button>(login, "btnLogin").Enabled);
             });
         }
 

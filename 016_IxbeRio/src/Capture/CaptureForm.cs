@@ -13,7 +13,7 @@ namespace IxbeRio.Capture
     public partial class CaptureForm : Form
     {
         private const int TotalFrames = 8;
-        private System.Threading.Timer _animationTimer;
+        private System.Windows.Forms.Timer _animationTimer;
         private AnimationState _animationState;
         private ConfiguredDevice _captureDevice;
         /// <summary>
@@ -48,19 +48,25 @@ namespace IxbeRio.Capture
         {
             _animationState = new AnimationState();
             _animationState.CurrentFrame = 0;
-            // A thread-pool timer: the first tick comes after 500 ms, then one every 500 ms. The
-            // image is set from that thread.
-            _animationTimer = new System.Threading.Timer(AnimationTick, _animationState, 500, 500);
+            // A Windows Forms timer: a tick every 500 ms on the UI thread, which sets the image. It
+            // is released with the form.
+            _animationTimer = new System.Windows.Forms.Timer { Interval = 500 };
+            _animationTimer.Tick += (sender, e) => AnimationTick(_animationState);
+            Disposed += (sender, e) => _animationTimer.Dispose();
+            _animationTimer.Start();
         }
 
         /// <summary>
         /// Cycles through the loaded frames, for example indices 0 to 7 and then back to 0 with
-        /// eight frames. The lock keeps overlapping ticks from interleaving.
+        /// eight frames, and shows none when no frame was loaded. The lock keeps overlapping ticks
+        /// from interleaving.
         /// </summary>
         private void AnimationTick(object state)
         {
             lock (state)
             {
+                if (_animationFrames.Count == 0)
+                    return;
                 AnimationState animationState = (AnimationState)state;
                 this.pbAnimation.Image = _animationFrames[animationState.CurrentFrame];
                 animationState.CurrentFrame++;

@@ -323,14 +323,14 @@ namespace IxbeRio.Capture
 
             if (capturePlugin != null && formatPlugin != null)
             {
-                // Ping the device to make sure it's still live
-                if (!capturePlugin.PingDevice(_captureDevice.GetConfiguration()))
-                {
-                    throw new CaptureException(Resources.PingDeviceFail);
-                }
-
                 try
                 {
+                    // Ping the device to make sure it's still live
+                    if (!capturePlugin.PingDevice(_captureDevice.GetConfiguration()))
+                    {
+                        throw new CaptureException(Resources.PingDeviceFail);
+                    }
+
                     // Get our capture data from the device
                     using (var inputStream = capturePlugin.AcquireData(_captureDevice.GetConfiguration(), cstate))
                     {
@@ -341,12 +341,18 @@ namespace IxbeRio.Capture
 
                         if (cstate.CaptureSuccessful)
                         {
-                            // The stream is rewound before logging and again after, so the format
-                            // plugin reads from the start. This is only possible on seekable
-                            // streams.
-                            if (inputStream.CanSeek)
+                            // A stream that cannot seek is first read into memory. The stream is
+                            // rewound before logging and again after, so the format plugin reads
+                            // from the start.
+                            Stream dataStream = inputStream;
+                            if (!inputStream.CanSeek)
                             {
-                                inputStream.Seek(0, SeekOrigin.Begin);
+                                dataStream = new MemoryStream();
+                                inputStream.CopyTo(dataStream);
+                            }
+                            if (dataStream.CanSeek)
+                            {
+                                dataStream.Seek(0, SeekOrigin.Begin);
                             }
 
                             // Try to save the binary data into the log file path
@@ -366,12 +372,12 @@ namespace IxbeRio.Capture
 
                                 using (var fileStream = new FileStream(datalogpath, FileMode.Create))
                                 {
-                                    inputStream.CopyTo(fileStream, 1024);
+                                    dataStream.CopyTo(fileStream, 1024);
                                 }
 
-                                if (inputStream.CanSeek)
+                                if (dataStream.CanSeek)
                                 {
-                                    inputStream.Seek(0, SeekOrigin.Begin);
+                                    dataStream.Seek(0, SeekOrigin.Begin);
                                 }
                             }
                             catch (Exception)
@@ -384,7 +390,7 @@ namespace IxbeRio.Capture
                             {
                                 // Exceptions from formatting, the pipe connect or the write all
                                 // end in the catch below as CaptureFailed.
-                                XElement result = formatPlugin.FormatData(_captureDevice.GetConfiguration(), inputStream, cstate);
+                                XElement result = formatPlugin.FormatData(_captureDevice.GetConfiguration(), dataStream, cstate);
 
                                 if (cstate.Canceled)
                                 {
@@ -396,7 +402,8 @@ namespace IxbeRio.Capture
                                 if (cstate.FormatSuccessful)
                                 {
                                     // Open the pipe
-                                    NamedPipeClientStream clientStream = new NamedPipeClientStream(".", PipeName, PipeDirection.InOut, PipeOptions.None);
+                                    // Released at the end of this block, also when Connect fails.
+                                    using NamedPipeClientStream clientStream = new NamedPipeClientStream(".", PipeName, PipeDirection.InOut, PipeOptions.None);
 
                                     // Try to connect to the main app
                                     clientStream.Connect(PipeTimeout);
@@ -409,7 +416,6 @@ namespace IxbeRio.Capture
                                         // Send the data to the main thread
                                         clientStream.Write(blob, 0, blob.Length);
                                     }
-                                    clientStream.Dispose();
                                 }
                             }
                             catch (Exception)
@@ -423,7 +429,7 @@ namespace IxbeRio.Capture
                 }
                 catch (Exception ex)
                 {
-                    // Catches exceptions from AcquireData or the log step and includes the
+                    // Catches exceptions from the ping, AcquireData or the log step and includes the
                     // exception text in the message.
                     MessageBox.Show(Resources.DataCaptureDeviceConfigError + $"\n ({ex.Message})", Resources.DataCapture, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                     cstate.CaptureFailed = true;

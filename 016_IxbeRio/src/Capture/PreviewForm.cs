@@ -96,7 +96,7 @@ namespace IxbeRio.Capture
             }
             // If the device supplies no preview transform, the captured XML is shown as plain
             // text.
-            return previewData.Data.ToString();
+            return System.Net.WebUtility.HtmlEncode(previewData.Data.ToString());
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
@@ -159,11 +159,11 @@ namespace IxbeRio.Capture
         private void PreviewForm_Load(object sender, EventArgs e)
         {
             wvPreview.NavigateToString("about:blank");
-            var stream =
+            using var stream =
                System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream("IxbeRio.Capture.preview_base.htm");
             if (stream != null)
             {
-                var strm = new StreamReader(stream);
+                using var strm = new StreamReader(stream);
                 // Both placeholders are filled once, at load, from the encounter current at that
                 // moment. SubmitData reads the encounter again when it saves. If preview_base.htm
                 // is not embedded, no preview page is rendered.

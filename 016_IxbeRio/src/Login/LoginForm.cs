@@ -105,8 +105,11 @@ namespace IxbeRio.Login
                     // this handler.
                     MessageBox.Show(MainContext.GetContext().MainForm, Resources.LoginFailed, Resources.LoginError, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 }
+                finally
+                {
+                    btnLogin.Enabled = true;
+                }
             }
-            btnLogin.Enabled = true;
         }
 
         private void LoginForm_Load(object sender, EventArgs e)

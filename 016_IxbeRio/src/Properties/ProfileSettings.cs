@@ -1,3 +1,7 @@
+using System;
+using System.Security.Cryptography;
+using System.Text;
+
 namespace IxbeRio.Properties
 {
     /// <summary>
@@ -57,13 +61,23 @@ namespace IxbeRio.Properties
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string ServicePassword
         {
+            // Kept encrypted for the current user. A password saved before that, in plain text,
+            // is read as it stands and encrypted when it is saved again.
             get
             {
-                return ((string)(this["ServicePassword"]));
+                string stored = ((string)(this["ServicePassword"]));
+                try
+                {
+                    return stored.Length == 0 ? stored : Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(stored), null, DataProtectionScope.CurrentUser));
+                }
+                catch (Exception e) when (e is FormatException || e is CryptographicException)
+                {
+                    return stored;
+                }
             }
             set
             {
-                this["ServicePassword"] = value;
+                this["ServicePassword"] = value.Length == 0 ? value : Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(value), null, DataProtectionScope.CurrentUser));
             }
         }
 

@@ -105,6 +105,9 @@ namespace IxbeRio.Settings
         /// </summary>
         private void AddDeviceForm_Load(object sender, EventArgs e)
         {
+            // One font for every device node, released with the form.
+            var deviceFont = new Font(tvDeviceList.Font, FontStyle.Regular);
+            Disposed += (s, a) => deviceFont.Dispose();
             foreach (var deviceRecord in PluginManager.GetManager().Devices.OrderBy(
                 m => m.Device.DeviceManufacturer).ThenBy(d => d.Device.DeviceModel).ToList())
             {
@@ -129,7 +132,7 @@ namespace IxbeRio.Settings
                 // Device keys join manufacturer and model. For example, "M" and "P1" give "M|P1".
                 var deviceNode = manufacturer.Nodes.Add((deviceRecord.Device.DeviceManufacturer + "|" + deviceRecord.Device.DeviceModel), deviceRecord.Device.DeviceModel);
                 deviceNode.Tag = deviceRecord;
-                deviceNode.NodeFont = new Font(tvDeviceList.Font, FontStyle.Regular);
+                deviceNode.NodeFont = deviceFont;
                 deviceNode.ExpandAll();
             }
             tvDeviceList.ExpandAll();
