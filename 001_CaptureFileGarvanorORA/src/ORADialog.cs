@@ -240,8 +240,9 @@ namespace Capture.File.Garvanor.ORA
 				// Confirm the global XPath node exists, or skip this step
 				if (xDoc.SelectNodes("Garvanor.ORA/Measure") != null)
 				{
-					// Grab the subquery result nodes and move them...
-					foreach( XmlNode xn in xDoc.SelectNodes("Garvanor.ORA/Measure")) {
+					// Grab the subquery result nodes and move them (listed first, as the node list
+					// is read while it is walked)...
+					foreach( XmlNode xn in xDoc.SelectNodes("Garvanor.ORA/Measure").Cast<XmlNode>().ToList()) {
 						// AppendChild moves the node, detaching it from the Garvanor.ORA root.
 						xeList.AppendChild(xn);
 					}
