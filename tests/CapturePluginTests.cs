@@ -10,6 +10,7 @@ using IxbeRio.Shared.Devices;
 using IxbeRio.Shared.FileWatch;
 using IxbeRio.Shared.Plugins;
 using IxbeRio.Shared.Plugins.Interfaces;
+using IxbeRio.Shared.Settings;
 using Xunit;
 using static IxbeRio.Tests.Support;
 
@@ -55,6 +56,62 @@ namespace IxbeRio.Tests
                 instrument.StandardInput.Close();
                 instrument.WaitForExit(5000);
             }
+        }
+
+        [Theory]
+        [InlineData(true, 1)]
+        [InlineData(false, 0)]
+        public void SerialCaptureAcknowledgesAReadWithAControlByteOnlyWhenAsyncIsEnabled(bool enableAsync, int acknowledgements)
+        {
+            string dir = TempDir(), port = Path.Combine(dir, "ttyInstrument"), instrumentEnd = Path.Combine(dir, "instrument");
+            var config = new Config($"<config><serialConnection><port>{port}</port><baudRate>9600</baudRate><parity>None</parity><dataBits>8</dataBits><stopBits>1</stopBits>" +
+                $"<handshake>None</handshake><dtr>true</dtr><rts>true</rts><readTimeout>1500</readTimeout><enableAsync>{enableAsync.ToString().ToLower()}</enableAsync></serialConnection></config>");
+            ICapturePlugin serial = Device("CAPTURE_SERIAL").CapturePlugin;
+
+            using (Process socat = Process.Start(new ProcessStartInfo("socat", $"pty,raw,echo=0,link={instrumentEnd} pty,raw,echo=0,link={port}") { UseShellExecute = false }))
+            try
+            {
+                Assert.True(WaitFor(() => File.Exists(port) && File.Exists(instrumentEnd)));
+                var sent = new MemoryStream();
+                var instrument = new FileStream(instrumentEnd, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+                new Thread(() => { try { int b; while ((b = instrument.ReadByte()) >= 0) lock (sent) sent.WriteByte((byte)b); } catch (IOException) { } }) { IsBackground = true }.Start();
+                var output = new FileStream(instrumentEnd, FileMode.Open, FileAccess.Write, FileShare.ReadWrite);
+                var state = new CaptureState();
+                var worker = new Thread(() => serial.AcquireData(config, state));
+                worker.Start();
+
+                // A long reading that ends with STX, then a short one without control bytes.
+                Thread.Sleep(1000);
+                output.Write(new byte[300].Select(b => (byte)'0').Concat(new byte[] { 2 }).ToArray(), 0, 301);
+                output.Flush();
+                Thread.Sleep(500);
+                output.Write(new byte[] { (byte)'1' }, 0, 1);
+                output.Flush();
+                Assert.True(worker.Join(10000));
+                Thread.Sleep(300);
+
+                Assert.True(state.CaptureSuccessful);
+                lock (sent)
+                    Assert.Equal(acknowledgements, sent.ToArray().Count(b => b == 6));
+            }
+            finally
+            {
+                socat.Kill();
+            }
+        }
+
+        [Fact]
+        public void SerialSettingsKeepAStoredValueThatIsNotAmongTheOptions()
+        {
+            var config = new Config("<config><serialConnection><port>COM1</port><baudRate>19200</baudRate><parity>None</parity><dataBits>8</dataBits><stopBits>1</stopBits>" +
+                "<handshake>None</handshake><dtr>false</dtr><rts>false</rts><readTimeout>1000</readTimeout></serialConnection></config>");
+            ICapturePlugin serial = Device("CAPTURE_SERIAL").CapturePlugin;
+            var settings = new SettingsList();
+
+            serial.GetSettings(config, settings);
+            serial.SaveSettings(config, settings);
+
+            Assert.Equal("19200", config.Root.Element("serialConnection").Element("baudRate").Value);
         }
 
         [Fact]

@@ -83,14 +83,13 @@ namespace Capture.Serial
                                 // Any new data restarts the quiet-period count.
                                 idleIntervals = 0;
                                 stream.Write(buffer, 0, bytesRead);
-                                // The check is only whether the enableAsync element exists; a
-                                // value of false still turns acknowledgements on.
-                                if (serialConfig.EnableAsync != null)
+                                // Acknowledgements are on only when enableAsync is true.
+                                if (serialConfig.EnableAsync == true)
                                 {
-                                    // Contains scans the whole 4096-byte buffer, including bytes
-                                    // left over from earlier, longer reads, not just the bytesRead
-                                    // bytes from this read.
-                                    if (buffer.Contains((Byte)23) || buffer.Contains((Byte)3) || buffer.Contains((Byte)2) || buffer.Contains((Byte)1))
+                                    // Only the bytesRead bytes of this read are scanned, not bytes
+                                    // left in the buffer from earlier, longer reads.
+                                    IEnumerable<Byte> received = buffer.Take(bytesRead);
+                                    if (received.Contains((Byte)23) || received.Contains((Byte)3) || received.Contains((Byte)2) || received.Contains((Byte)1))
                                     {
                                         serialPort.Write(acknowledge, 0, 1);
                                     }
@@ -306,9 +305,9 @@ namespace Capture.Serial
                     new SettingsOption("2")
                 });
 
-                // Index 2 is "1.5", which differs from the "None" fallback SerialConfig uses for
+                // Index 1 is "1", which differs from the "None" fallback SerialConfig uses for
                 // unknown text.
-                SettingsOption defaultOption = stopBitsOptions[2];
+                SettingsOption defaultOption = stopBitsOptions[1];
                 SettingsOption selectedOption = (stopBitsOptions.Where((SettingsOption sb) => sb.Value == configBase.Element("stopBits").Value)).FirstOrDefault();
 
                 settings.Items.Add(new SettingsItem()
@@ -424,7 +423,7 @@ namespace Capture.Serial
                 Boolean defaultEnableAsync = false;
 
                 // The checkbox appears only when the config already has an enableAsync element,
-                // because the element's presence alone turns acknowledgements on.
+                // as only the devices that take acknowledgements have one.
                 if (configBase.Element("enableAsync") != null)
                 {
                     Boolean enableAsync;
@@ -479,27 +478,29 @@ namespace Capture.Serial
                 }
             }
 
-            if (!baudRateReadOnly)
+            // A null selection, such as a stored value that is not among the options, leaves the
+            // stored value as it was.
+            if (!baudRateReadOnly && settings["Baud Rate"] != null)
             {
                 configBase.Element("baudRate").SetValue(((SettingsOption)settings["Baud Rate"]).Value);
             }
             
-            if (!parityReadOnly)
+            if (!parityReadOnly && settings["Parity"] != null)
             {
                 configBase.Element("parity").SetValue(((SettingsOption)settings["Parity"]).Value);
             }
             
-            if (!dataBitsReadOnly)
+            if (!dataBitsReadOnly && settings["Data Bits"] != null)
             {
                 configBase.Element("dataBits").SetValue(((SettingsOption)settings["Data Bits"]).Value);
             }
             
-            if (!stopBitsReadOnly)
+            if (!stopBitsReadOnly && settings["Stop Bits"] != null)
             {
                 configBase.Element("stopBits").SetValue(((SettingsOption)settings["Stop Bits"]).Value);
             }
             
-            if (!handshakeReadOnly)
+            if (!handshakeReadOnly && settings["Handshake"] != null)
             {
                 configBase.Element("handshake").SetValue(((SettingsOption)settings["Handshake"]).Value);
             }

@@ -199,8 +199,7 @@ namespace Capture.Serial
                 Boolean asyncEnable;
                 if (!Boolean.TryParse(serialConnection.Element("enableAsync").Value, out asyncEnable))
                 {
-                    // Unparsable text still makes EnableAsync non-null, which keeps
-                    // acknowledgements on.
+                    // Unparsable text leaves acknowledgements off.
                     EnableAsync = false;
                 }
                 else
