@@ -42,6 +42,28 @@ namespace IxbeRio.Tests
             new XslCompiledTransform().Load(XmlReader.Create(new StringReader(record.Device.GetPreviewTransform())));
         }
 
+        [Fact]
+        public void DevicesInASubFolderUseTheParentFoldersPluginsAndNativeLibrariesAreSkipped()
+        {
+            string dir = Support.TempDir(), plugins = Path.Combine(Support.Root, "bin/Plugins");
+            Directory.CreateDirectory(Path.Combine(dir, "Topcon"));
+            File.Copy(Path.Combine(plugins, "Devices.Topcon.dll"), Path.Combine(dir, "Topcon/Devices.Topcon.dll"));
+            File.Copy(Path.Combine(plugins, "Capture.Serial.dll"), Path.Combine(dir, "Capture.Serial.dll"));
+            File.Copy(Path.Combine(plugins, "Format.RegEx.dll"), Path.Combine(dir, "Format.RegEx.dll"));
+            File.Copy(Path.Combine(Support.Root, "bin/libuser32.so"), Path.Combine(dir, "user32.dll"));
+            try
+            {
+                DeviceRecord record = PluginManager.GetManager(dir, false).GetDeviceRecord("TOPCON CT-80");
+
+                Assert.Equal("CAPTURE_SERIAL", record.CapturePlugin.PluginId);
+                Assert.NotNull(record.FormatPlugin);
+            }
+            finally
+            {
+                Manager();
+            }
+        }
+
         [Theory]
         [InlineData("Nidek_Tonoref3", "readings.txt", "<td>7.65</td>", "<td>16</td>", "<td>+2.00</td>", "PD: 63.0")]
         [InlineData("TOPCON CL STD1", "readings.txt", "<td>-1.75</td><td>-0.50</td><td>85</td><td></td>")]

@@ -178,7 +178,8 @@ namespace Capture.Webservice.Zeiss.iProfiler
             public MeasurementFile()
             {
                 this.data = "";
-                this.datafile = new System.IO.FileInfo("");
+                // No file yet: FileInfo refuses an empty path.
+                this.datafile = null;
                 LastStatus = "";
             }
 
@@ -213,7 +214,7 @@ namespace Capture.Webservice.Zeiss.iProfiler
             {
                 get
                 {
-                    return this.datafile.FullName;
+                    return this.datafile?.FullName ?? "";
                 }
             }
 
@@ -221,7 +222,7 @@ namespace Capture.Webservice.Zeiss.iProfiler
             {
                 get
                 {
-                    return this.datafile.Name;
+                    return this.datafile?.Name ?? "";
                 }
             }
 
@@ -229,7 +230,7 @@ namespace Capture.Webservice.Zeiss.iProfiler
             {
                 get
                 {
-                    if (!this.datafile.Exists)
+                    if (this.datafile == null || !this.datafile.Exists)
                         return "";
 
                     return this.datafile.Length.ToString();
@@ -240,7 +241,7 @@ namespace Capture.Webservice.Zeiss.iProfiler
             {
                 get
                 {
-                    return this.datafile.LastWriteTime.ToString("MM/dd/yyyy hh:mm tt");
+                    return this.datafile?.LastWriteTime.ToString("MM/dd/yyyy hh:mm tt") ?? "";
                 }
             }
             private void NotifyPropertyChanged(string name)

@@ -87,8 +87,8 @@ namespace IxbeRio.Shared.Environment
             string logPath = GetBaseLogPath(deviceRecord);
 
             string logFileBase = deviceRecord.Device.DeviceId.Replace(" ", "_") + 
-                (device.FriendlyName.ToUpper() == deviceRecord.Device.DeviceId.ToUpper() ? "" : "-" + device.FriendlyName.Replace(" ", "_"));
-            logFileBase = string.Format("{0}-{1}-{2}.{3}", logFileBase, DateTime.Now.ToString("yyyyMMdd"), DateTime.Now.ToString("HHmmss"), sExt);
+                (string.Equals(device.FriendlyName, deviceRecord.Device.DeviceId, StringComparison.OrdinalIgnoreCase) ? "" : "-" + device.FriendlyName.Replace(" ", "_"));
+            logFileBase = string.Format("{0}-{1}.{2}", logFileBase, DateTime.Now.ToString("yyyyMMdd-HHmmss"), sExt);
 
             return Path.Combine(logPath, logFileBase);
         }

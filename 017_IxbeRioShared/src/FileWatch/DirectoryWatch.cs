@@ -102,7 +102,8 @@ namespace IxbeRio.Shared.FileWatch
 			                    {
 			                        SafeInvokeDelegate DisplayFile = delegate()
 			                        {
-			                            dataSource.Add(new WatchFile(e.FullPath, e.ChangeType.ToString()));
+			                            // A new file is the newest, so it goes first, as in LoadDataSource.
+			                            dataSource.Insert(0, new WatchFile(e.FullPath, e.ChangeType.ToString()));
 			                            // walk through the list and sort
 			                            filelist.Sort(FileSortDelegate);
 			                        };
@@ -175,6 +176,8 @@ namespace IxbeRio.Shared.FileWatch
 		/// </summary>
 		public static bool operator ==(WatchFile d1, WatchFile d2)
 		{
+			if (ReferenceEquals(d1, null) || ReferenceEquals(d2, null))
+				return ReferenceEquals(d1, d2);
 			return d1.data == d2.data;
 		}
 		
@@ -186,7 +189,8 @@ namespace IxbeRio.Shared.FileWatch
 		public WatchFile()
 		{
 			data = "";
-			datafile = new FileInfo("");
+			// No file yet: FileInfo refuses an empty path.
+			datafile = null;
 			LastStatus = "";
 		}
 		
@@ -209,22 +213,22 @@ namespace IxbeRio.Shared.FileWatch
         {
             set {
                 this.datafile = value;
-                NotifyPropertyChanged("Name");
+                NotifyPropertyChanged("FileName");
                 NotifyPropertyChanged("Size");
                 NotifyPropertyChanged("LastWriteTime");
             }
         }
 
-		public string FullName { get { return this.datafile.FullName; } }
-        public string FileName { get { return this.datafile.Name; } }
+		public string FullName { get { return this.datafile?.FullName ?? ""; } }
+        public string FileName { get { return this.datafile?.Name ?? ""; } }
 		/// <summary>
-		/// Empty when the file no longer exists.
+		/// Empty when the file no longer exists or none is set.
 		/// </summary>
-		public string Size { get { return this.datafile.Exists ? this.datafile.Length.ToString() : ""; } }
+		public string Size { get { return this.datafile != null && this.datafile.Exists ? this.datafile.Length.ToString() : ""; } }
         /// <summary>
         /// Formatted in the current culture. FileSortDelegate parses this string back.
         /// </summary>
-        public string LastWriteTime { get { return this.datafile.LastWriteTime.ToString(); } }
+        public string LastWriteTime { get { return this.datafile?.LastWriteTime.ToString() ?? ""; } }
 
 		void NotifyPropertyChanged(string name) {
 			if (PropertyChanged != null)
@@ -233,7 +237,7 @@ namespace IxbeRio.Shared.FileWatch
 
 		public override bool Equals(Object obj)
 		{
-			return this == (WatchFile)obj;
+			return this == (obj as WatchFile);
 		}
 	}
 }

@@ -41,8 +41,8 @@ namespace IxbeRio.Shared.Plugins
 				throw new PluginException(string.Format("Unable to load configuration for {0}.", DeviceId));
 			}
 				
-			StreamReader reader = new StreamReader(stream);
-			return reader.ReadToEnd();
+			using (StreamReader reader = new StreamReader(stream))
+				return reader.ReadToEnd();
 		}
 
 		public string GetConfigurationFilename()
@@ -74,8 +74,8 @@ namespace IxbeRio.Shared.Plugins
 					throw new PluginException(string.Format("Unable to load transform for {0}.", DeviceId));
 				}
 				
-				StreamReader reader = new StreamReader(stream);
-				return reader.ReadToEnd();
+				using (StreamReader reader = new StreamReader(stream))
+					return reader.ReadToEnd();
 			}
 			
 			// No preview transform configured gives an empty string rather than an exception.

@@ -100,6 +100,8 @@ namespace IxbeRio.Shared.Plugins
             // duplicate keys in the plugin dictionaries.
             this.ClearManager();
             this.LoadPluginDirectory(pluginPath);
+            // Runs once the whole tree is loaded, so a device may use plugins from any folder.
+            this.AssociateDevicePlugins();
         }
 
         protected void LoadPluginDirectory(string pluginDirectory)
@@ -164,12 +166,16 @@ namespace IxbeRio.Shared.Plugins
                     }
 
                     string sErrors = sb.ToString();
+                    if (!this._suppressLoadErrors)
+                    {
+                        throw new PluginException(sErrors);
+                    }
+                }
+                catch (BadImageFormatException)
+                {
+                    // Not a managed assembly, such as a native library: it holds no plugins.
                 }
             }
-
-            // Runs at the end of every call, including each sub-directory, against the plugins
-            // loaded up to that point.
-            this.AssociateDevicePlugins();
         }
 
         protected void ClearManager()
@@ -191,7 +197,7 @@ namespace IxbeRio.Shared.Plugins
 
             // Each matching type needs a public parameterless constructor for
             // Activator.CreateInstance.
-            IEnumerable<Type> manifestTypes = assembly.GetTypes().Where(t => typeof(IPluginManifest).IsAssignableFrom(t));
+            IEnumerable<Type> manifestTypes = assembly.GetTypes().Where(t => typeof(IPluginManifest).IsAssignableFrom(t) && !t.IsAbstract);
 
             foreach (Type manifestType in manifestTypes)
             {
@@ -214,7 +220,7 @@ namespace IxbeRio.Shared.Plugins
         protected bool LoadCapture(Assembly assembly)
         {
             bool bResult = false;
-            IEnumerable<Type> captureTypes = assembly.GetTypes().Where(t => typeof(ICapturePlugin).IsAssignableFrom(t) || t.GetInterfaces().Contains(typeof(ICapturePlugin)));
+            IEnumerable<Type> captureTypes = assembly.GetTypes().Where(t => (typeof(ICapturePlugin).IsAssignableFrom(t) || t.GetInterfaces().Contains(typeof(ICapturePlugin))) && !t.IsAbstract);
 
             foreach (Type captureType in captureTypes)
             {
@@ -231,7 +237,7 @@ namespace IxbeRio.Shared.Plugins
         protected bool LoadFormat(Assembly assembly)
         {
             bool bResult = false;
-            IEnumerable<Type> formatTypes = assembly.GetTypes().Where(t => typeof(IFormatPlugin).IsAssignableFrom(t));
+            IEnumerable<Type> formatTypes = assembly.GetTypes().Where(t => typeof(IFormatPlugin).IsAssignableFrom(t) && !t.IsAbstract);
 
             foreach (Type formatType in formatTypes)
             {
