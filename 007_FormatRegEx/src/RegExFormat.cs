@@ -44,8 +44,9 @@ namespace Format.RegEx
                 throw new FileNotFoundException(string.Format("Could not load format file: {0}", regexFile));
             }
 
-            string regexDataString = new StreamReader(regexDataStream)
-                .ReadToEnd();
+            string regexDataString;
+            using (StreamReader regexReader = new StreamReader(regexDataStream))
+                regexDataString = regexReader.ReadToEnd();
 
             XmlDocument regexDoc = new XmlDocument();
             try
@@ -104,7 +105,7 @@ namespace Format.RegEx
             // returned instead.
             if (tstream != null)
             {
-                using (XmlReader xslReader = XmlReader.Create(tstream))
+                using (XmlReader xslReader = XmlReader.Create(tstream, new XmlReaderSettings { CloseInput = true }))
                 {
                     XslCompiledTransform trans = new XslCompiledTransform();
                     trans.Load(xslReader);
@@ -138,11 +139,9 @@ namespace Format.RegEx
         {
             // Turns the escape text \n and \r in a rule into a real newline and carriage return,
             // and a doubled backslash into a single one, so rule files can hold line breaks inside
-            // CDATA.
-            return cdata
-                .Replace("\\n", "\n")
-                .Replace("\\r", "\r")
-                .Replace("\\\\", "\\");
+            // CDATA. One pass from the left, so a doubled backslash before n stays \n.
+            return Regex.Replace(cdata, @"\\([\\nr])",
+                m => m.Groups[1].Value == "n" ? "\n" : m.Groups[1].Value == "r" ? "\r" : "\\");
         }
 
         /// <summary>
