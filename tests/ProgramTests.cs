@@ -79,13 +79,26 @@ namespace IxbeRio.Tests
         }
 
         [Fact]
-        public void LoginCanBeTriedAgainWhenTheServiceCannotBeReached()
+        public void ALoginThatCannotReachTheServiceSaysSoAndCanBeTriedAgain()
         {
             OnUi(() =>
             {
                 Settings.Default.ServiceUrl = $"http://127.0.0.1:{Support.FreePort()}/ws/services/device";
                 var login = MainContext.GetContext().MainForm;
-                Assert.ThrowsAny<Exception>(() => SignIn());
+                // The message box's own message loop runs the timer, which closes it.
+                string shown = null;
+                var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == Resources.ConnectionFailed);
+                    shown = box?.Text;
+                    box?.Close();
+                };
+                timer.Start();
+                SignIn();
+                timer.Dispose();
+
+                Assert.Equal(Resources.ConnectionFailed, shown);
                 Assert.True(Find<Button>(login, "btnLogin").Enabled);
             });
         }

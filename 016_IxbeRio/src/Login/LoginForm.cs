@@ -10,6 +10,7 @@ using IxbeRio.Shared.Extensions;
 using IxbeRio.Shared.Services;
 using IxbeRio.Shared.Users;
 using System;
+using System.ServiceModel;
 using System.Windows.Forms;
 using Resources = IxbeRio.Properties.Resources;
 
@@ -101,9 +102,13 @@ namespace IxbeRio.Login
                 }
                 catch (UserException ex)
                 {
-                    // Only UserException is reported as a failed login. Any other exception leaves
-                    // this handler.
+                    // A refusal is reported as a failed login, a service that cannot be reached as
+                    // a failed connection. Any other exception leaves this handler.
                     MessageBox.Show(MainContext.GetContext().MainForm, Resources.LoginFailed, Resources.LoginError, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                }
+                catch (CommunicationException)
+                {
+                    MessageBox.Show(MainContext.GetContext().MainForm, Resources.ConnectionToRevFailed, Resources.ConnectionFailed, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 }
                 finally
                 {
