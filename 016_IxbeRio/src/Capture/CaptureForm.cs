@@ -58,23 +58,20 @@ namespace IxbeRio.Capture
 
         /// <summary>
         /// Cycles through the loaded frames, for example indices 0 to 7 and then back to 0 with
-        /// eight frames, and shows none when no frame was loaded. The lock keeps overlapping ticks
-        /// from interleaving.
+        /// eight frames, and shows none when no frame was loaded. Ticks come one at a time on the
+        /// UI thread.
         /// </summary>
         private void AnimationTick(object state)
         {
-            lock (state)
-            {
-                if (_animationFrames.Count == 0)
-                    return;
-                AnimationState animationState = (AnimationState)state;
-                this.pbAnimation.Image = _animationFrames[animationState.CurrentFrame];
-                animationState.CurrentFrame++;
+            if (_animationFrames.Count == 0)
+                return;
+            AnimationState animationState = (AnimationState)state;
+            this.pbAnimation.Image = _animationFrames[animationState.CurrentFrame];
+            animationState.CurrentFrame++;
 
-                if (animationState.CurrentFrame >= _animationFrames.Count)
-                {
-                    animationState.CurrentFrame = 0;
-                }
+            if (animationState.CurrentFrame >= _animationFrames.Count)
+            {
+                animationState.CurrentFrame = 0;
             }
         }
 

@@ -350,10 +350,7 @@ namespace IxbeRio.Capture
                                 dataStream = new MemoryStream();
                                 inputStream.CopyTo(dataStream);
                             }
-                            if (dataStream.CanSeek)
-                            {
-                                dataStream.Seek(0, SeekOrigin.Begin);
-                            }
+                            dataStream.Seek(0, SeekOrigin.Begin);
 
                             // Try to save the binary data into the log file path
                             try
@@ -375,10 +372,7 @@ namespace IxbeRio.Capture
                                     dataStream.CopyTo(fileStream, 1024);
                                 }
 
-                                if (dataStream.CanSeek)
-                                {
-                                    dataStream.Seek(0, SeekOrigin.Begin);
-                                }
+                                dataStream.Seek(0, SeekOrigin.Begin);
                             }
                             catch (Exception)
                             {
