@@ -154,8 +154,8 @@ namespace Capture.File.Garvanor.ORA
 
             // Config element settings
 			bool timespanInDaysNeedsReadOnly = getReadOnlyValue(connection, "timespanInDays");
-			bool timespanInDaysNeedstHidden = getHiddenValue(connection, "timespanInDays");
-			if (!timespanInDaysNeedstHidden)
+			bool timespanInDaysNeedsHidden = getHiddenValue(connection, "timespanInDays");
+			if (!timespanInDaysNeedsHidden)
 			{
 				const string timespanInDaysDefault = "30";
 				string timespanInDaysValue = connection.Element("timespanInDays").Value;

@@ -65,11 +65,11 @@ namespace Capture.File.Garvanor.ORA
 
 			// Empty or non-numeric text falls back to 30 days, the same value the settings screen
 			// offers as its default.
-			if (!Int32.TryParse(config.Element("timespanInDays").Value, out int tmp))
+			if (!Int32.TryParse(config.Element("timespanInDays").Value, out int timespanInDays))
 			{
-				tmp = 30;
+				timespanInDays = 30;
 			}
-			TimespanInDays = tmp;
+			TimespanInDays = timespanInDays;
 
 			IsConfigLoaded = true;
 		}

@@ -61,7 +61,7 @@ namespace Capture.File.Garvanor.ORA
 					
 					// Get the standard query parameters
 					var encounter = EncounterManager.GetManager().GetEncounter();
-					string lbPatientName = this.cbDisplayAll.Checked ? "" : encounter.Patient.LastName + ", " + encounter.Patient.FirstName;
+					string patientName = this.cbDisplayAll.Checked ? "" : encounter.Patient.LastName + ", " + encounter.Patient.FirstName;
 					
 					// prepare the query
 					string query = @"SELECT  distinct Measures.SessionDate, Patients.Name, Patients.BirthDate, Patients.ID, Patients.PatientID, Groups.Group, Measures.MeasureID
@@ -75,7 +75,7 @@ namespace Capture.File.Garvanor.ORA
 
 					SqlParameter myAccessCommandParam = new SqlParameter("PatientName", OleDbType.VarChar);
 					DataSet ds = new DataSet();
-					myAccessCommandParam.Value = lbPatientName;
+					myAccessCommandParam.Value = patientName;
 					sqlCommand.Parameters.Add(myAccessCommandParam);
 					
 					myAccessCommandParam = new SqlParameter("TimespanInDays", OleDbType.VarChar){ Value = this.TimespanInDays };
@@ -116,7 +116,7 @@ namespace Capture.File.Garvanor.ORA
 					var encounter = EncounterManager.GetManager().GetEncounter();
 					// "Last, First" must match Patients.Name exactly, or the patient's sessions
 					// are not listed.
-					string lbPatientName = this.cbDisplayAll.Checked ? "" : encounter.Patient.LastName + ", " + encounter.Patient.FirstName;
+					string patientName = this.cbDisplayAll.Checked ? "" : encounter.Patient.LastName + ", " + encounter.Patient.FirstName;
 
 					// prepare the query
 					// Sorted with the most recent first
@@ -135,7 +135,7 @@ namespace Capture.File.Garvanor.ORA
 					// OLE DB binds parameters by position, not by name. Keep this order, which
 					// follows the first appearance of each name in the query.
 					OleDbParameter myAccessCommandParam = new OleDbParameter("PatientName", OleDbType.VarChar);
-					myAccessCommandParam.Value = lbPatientName;
+					myAccessCommandParam.Value = patientName;
 					command.Parameters.Add(myAccessCommandParam);
 
 					myAccessCommandParam = new OleDbParameter("TimespanInDays", OleDbType.VarChar);
@@ -172,7 +172,7 @@ namespace Capture.File.Garvanor.ORA
 		}
 
 
-		private void dgvFileList_CellContentClick(object sender, DataGridViewCellEventArgs e)
+		private void dgvList_CellContentClick(object sender, DataGridViewCellEventArgs e)
 		{
 			if ( e.RowIndex < 0 || e.ColumnIndex != dgvList.Columns[0].Index)
 			{
@@ -225,7 +225,7 @@ namespace Capture.File.Garvanor.ORA
 					OleDbDataAdapter oDadapter = new OleDbDataAdapter(command);
 					oDadapter.Fill(oDS, ((List<string>)f)[0]);
 				});
-				string schema = oDS.ToXml();
+				string dataSetXml = oDS.ToXml();
 
 				// Format the dataset nicely...
 				// ...as a string

@@ -87,8 +87,8 @@ namespace Capture.Webservice.Zeiss
             this.Name = "PatientDialog";
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.CaptureForm_FormClosing);
-            this.Load += new System.EventHandler(this.CaptureForm_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.PatientDialog_FormClosing);
+            this.Load += new System.EventHandler(this.PatientDialog_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -17,13 +17,13 @@ namespace Capture.Webservice.Zeiss
 
         ConfiguredDevice _captureDevice = null;
 
-        public PatientDialog(PatientInfo patientdifo)
+        public PatientDialog(PatientInfo patientInfo)
         {
             InitializeComponent();
 
-            lblID.Text = patientdifo.Id.ToString();
-            lblRecordId.Text = patientdifo.RecordId.ToString();
-            lblName.Text = patientdifo.LastName + ", " + patientdifo.FirstName;
+            lblID.Text = patientInfo.Id.ToString();
+            lblRecordId.Text = patientInfo.RecordId.ToString();
+            lblName.Text = patientInfo.LastName + ", " + patientInfo.FirstName;
         }
 
         public void SetCaptureDevice(ConfiguredDevice device)
@@ -32,7 +32,7 @@ namespace Capture.Webservice.Zeiss
             lblCaptureFrom.Text = "The patient was sent to " + _captureDevice.ToFriendlyString() + ":";
         }
 
-        private void CaptureForm_Load(object sender, EventArgs e)
+        private void PatientDialog_Load(object sender, EventArgs e)
         {
         }
 
@@ -40,11 +40,11 @@ namespace Capture.Webservice.Zeiss
         {
             // Mono reports the close that DialogResult causes as UserClosing, which the handler
             // below refuses; the OK button must still close the dialog.
-            FormClosing -= CaptureForm_FormClosing;
+            FormClosing -= PatientDialog_FormClosing;
             DialogResult = DialogResult.Cancel;
         }
 
-        private void CaptureForm_FormClosing(object sender, FormClosingEventArgs e)
+        private void PatientDialog_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (e.CloseReason == CloseReason.UserClosing)
                 e.Cancel = true;

@@ -151,9 +151,9 @@ namespace Capture.Webservice
             {
                 // A null value leaves the stored timeout unchanged, and text that is not an
                 // integer makes int.Parse throw.
-                object isreadOnlyTimeoutValue = settings["Read Timeout"];
-                if (isreadOnlyTimeoutValue != null)
-                    webserviceConfig.Element("readTimeout").SetValue(int.Parse(isreadOnlyTimeoutValue.ToString()));
+                object readTimeoutValue = settings["Read Timeout"];
+                if (readTimeoutValue != null)
+                    webserviceConfig.Element("readTimeout").SetValue(int.Parse(readTimeoutValue.ToString()));
             }
         }
 

@@ -98,8 +98,8 @@ namespace Format.RegEx
             strData = string.Format("<Data>{0}</Data>", strData);
 
             XElement tdoc = null;
-            string xmlDataFile = baseNode.Element("dataTransformFile").Value.Trim();
-            string tfileResource = string.Format("Format.RegEx.{0}", xmlDataFile);
+            string transformFile = baseNode.Element("dataTransformFile").Value.Trim();
+            string tfileResource = string.Format("Format.RegEx.{0}", transformFile);
             Stream tstream = Assembly.GetExecutingAssembly().GetManifestResourceStream(tfileResource);
             // A missing stylesheet resource is not an error. The untransformed Data document is
             // returned instead.

@@ -12,8 +12,8 @@ PORT=${2:-/dev/ttyUSB-instrument}
 INSTRUMENT=$(mktemp -u /tmp/instrument.XXXXXX)
 
 socat -d -d pty,raw,echo=0,link="$INSTRUMENT" pty,raw,echo=0,link="$PORT" &
-SOCAT=$!
-trap 'kill $SOCAT 2>/dev/null; wait' EXIT
+SOCAT_PID=$!
+trap 'kill $SOCAT_PID 2>/dev/null; wait' EXIT
 while [ ! -e "$INSTRUMENT" ] || [ ! -e "$PORT" ]; do sleep 0.1; done
 # Both ends stay open here, so socat keeps running when the program closes its port.
 exec 3<>"$INSTRUMENT" 4<"$PORT"

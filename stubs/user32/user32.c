@@ -24,9 +24,9 @@ static Mono *forms_class(const char *name)
 /* Control.FromHandle(hWnd), or NULL when no control has that handle. */
 static Mono *control_from_handle(void *hWnd)
 {
-    Mono *exc = NULL, *control = forms_class("Control");
+    Mono *exc = NULL, *control_class = forms_class("Control");
     void *args[] = { &hWnd };
-    Mono *obj = control ? mono_runtime_invoke(mono_class_get_method_from_name(control, "FromHandle", 1), NULL, args, &exc) : NULL;
+    Mono *obj = control_class ? mono_runtime_invoke(mono_class_get_method_from_name(control_class, "FromHandle", 1), NULL, args, &exc) : NULL;
     return exc ? NULL : obj;
 }
 
@@ -47,13 +47,13 @@ int32_t EnableWindow(void *hWnd, int32_t bEnable)
 /* Activates the form behind hWnd and returns the handle of the form that was active before. */
 void *SetActiveWindow(void *hWnd)
 {
-    Mono *exc = NULL, *form = forms_class("Form"), *obj = control_from_handle(hWnd);
+    Mono *exc = NULL, *form_class = forms_class("Form"), *obj = control_from_handle(hWnd);
     void *previous = NULL;
-    if (form == NULL || obj == NULL)
+    if (form_class == NULL || obj == NULL)
         return NULL;
-    Mono *active = mono_property_get_value(mono_class_get_property_from_name(form, "ActiveForm"), NULL, NULL, &exc);
+    Mono *active = mono_property_get_value(mono_class_get_property_from_name(form_class, "ActiveForm"), NULL, NULL, &exc);
     if (active != NULL && exc == NULL)
         previous = *(void **)mono_object_unbox(mono_property_get_value(mono_class_get_property_from_name(forms_class("Control"), "Handle"), active, NULL, &exc));
-    mono_runtime_invoke(mono_class_get_method_from_name(form, "Activate", 0), obj, NULL, &exc);
+    mono_runtime_invoke(mono_class_get_method_from_name(form_class, "Activate", 0), obj, NULL, &exc);
     return previous;
 }

@@ -97,7 +97,7 @@ namespace Capture.Webservice.Zeiss.iProfiler
             this.dgvList.RowTemplate.Height = 30;
             this.dgvList.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvList.VirtualMode = true;
-            this.dgvList.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvFileList_CellContentClick);
+            this.dgvList.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvList_CellContentClick);
             // 
             // DataFile
             // 

@@ -106,7 +106,7 @@ namespace Capture.Webservice.Zeiss.iProfiler
             Close();
         }
 
-        private void dgvFileList_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        private void dgvList_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex >= 0)
             {
@@ -130,7 +130,7 @@ namespace Capture.Webservice.Zeiss.iProfiler
             req.DataType = enumDataType.WF_SimK;
             req.measurementId = int.Parse(dgvList.SelectedRows[0].Cells["MeasurementId"].Value.ToString());
 
-            var fileInfo = _svcIProfilerClient.GetPatientMeasurement(req);
+            var measurement = _svcIProfilerClient.GetPatientMeasurement(req);
 
             XmlWriterSettings settings = new XmlWriterSettings();
             settings.Indent = true;
@@ -138,12 +138,12 @@ namespace Capture.Webservice.Zeiss.iProfiler
 
             using (StringWriter textWriter = new StringWriter())
             {
-                var xt = XmlWriter.Create(textWriter, settings);
+                var xmlWriter = XmlWriter.Create(textWriter, settings);
                 XmlSerializerNamespaces namespaces = new XmlSerializerNamespaces();
                 namespaces.Add("", "");
-                XmlSerializer xsSubmit = new XmlSerializer(fileInfo.GetType());
+                XmlSerializer serializer = new XmlSerializer(measurement.GetType());
 
-                xsSubmit.Serialize(xt, fileInfo, namespaces);
+                serializer.Serialize(xmlWriter, measurement, namespaces);
                 SelectedMeasurement = textWriter.ToString();
             }
         }

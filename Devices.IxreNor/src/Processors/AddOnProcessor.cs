@@ -14,7 +14,7 @@ namespace Devices.IxreNor.Processors
             XElement xTasks = XElement.Parse("<tasks></tasks>");
             XElement xTask = XElement.Parse("<task/>");
 
-            Action<string, string> ransferElement = (settingName, varName) =>
+            Action<string, string> transferElement = (settingName, varName) =>
             {
                 string val = configBaseTask.Element(settingName).Value.ToString();
                 // Only the two notification flags are lower-cased, so "True" becomes "true"; other
@@ -26,12 +26,12 @@ namespace Devices.IxreNor.Processors
             // Due today in local time, month first: the 7th of March gives "03/07/" then the year.
             xTask.SetAttributeValue("dueDate", DateTime.Now.ToString("MM/dd/yyyy"));
 
-            ransferElement("Priority", "priority");
-            ransferElement("AssignToEmployeeRole", "assignToEmployeesInRoleName");
-            ransferElement("PracticeCategoryName", "categoryName");
-            ransferElement("Description", "description");
-            ransferElement("NotifyOnCompletion", "notifyOnCompletion");
-            ransferElement("NotifyOnUpdate", "notifyOnUpdate");
+            transferElement("Priority", "priority");
+            transferElement("AssignToEmployeeRole", "assignToEmployeesInRoleName");
+            transferElement("PracticeCategoryName", "categoryName");
+            transferElement("Description", "description");
+            transferElement("NotifyOnCompletion", "notifyOnCompletion");
+            transferElement("NotifyOnUpdate", "notifyOnUpdate");
 
             // The result is always one tasks wrapper holding exactly one task.
             xTasks.Add(xTask);

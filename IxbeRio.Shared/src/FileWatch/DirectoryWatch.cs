@@ -47,18 +47,18 @@ namespace IxbeRio.Shared.FileWatch
 		/// Sorts newest first. For example, 10:05 versus 09:00 returns -1, so 10:05 comes first.
 		/// The times are compared after a round trip through strings, so only whole seconds count.
 		/// </summary>
-		public static int FileSortDelegate(WatchFile xx, WatchFile yy)
+		public static int FileSortDelegate(WatchFile x, WatchFile y)
 		{
 			//compare the two date times
-			DateTime OutValue1;
-			DateTime OutValue2;
-			xx.LastWriteTime.TryCulturalParse(out OutValue1);
-			yy.LastWriteTime.TryCulturalParse(out OutValue2);
+			DateTime xTime;
+			DateTime yTime;
+			x.LastWriteTime.TryCulturalParse(out xTime);
+			y.LastWriteTime.TryCulturalParse(out yTime);
 
-			if (OutValue1 == OutValue2)
+			if (xTime == yTime)
 				return 0;
 			
-			return OutValue1 > OutValue2 ? -1 : 1;
+			return xTime > yTime ? -1 : 1;
 		}
 
 		/// <summary>
@@ -68,16 +68,16 @@ namespace IxbeRio.Shared.FileWatch
 		/// is applied. The caller owns the returned watcher.
 		/// </summary>
 		public static void InitializeDirectoryWatch(Form formObj, string CaptureDirectory, 
-			BindingList<WatchFile> dataSource, List<WatchFile> filelist, out FileSystemWatcher _fsw)
+			BindingList<WatchFile> dataSource, List<WatchFile> filelist, out FileSystemWatcher watcher)
 		{
-			_fsw = new FileSystemWatcher(CaptureDirectory)
+			watcher = new FileSystemWatcher(CaptureDirectory)
 			{
 				NotifyFilter = NotifyFilters.FileName | NotifyFilters.DirectoryName |
 				               NotifyFilters.Size | NotifyFilters.LastWrite | NotifyFilters.LastAccess
 			};
 
 
-			_fsw.Deleted += delegate(Object sender, FileSystemEventArgs  e)
+			watcher.Deleted += delegate(Object sender, FileSystemEventArgs  e)
 			                {
 			                    for (int ii = 0; ii < dataSource.Count; ii++)
 			                    {
@@ -97,7 +97,7 @@ namespace IxbeRio.Shared.FileWatch
 			                    }
 			                };
 			
-			_fsw.Created += delegate(Object sender, FileSystemEventArgs  e)
+			watcher.Created += delegate(Object sender, FileSystemEventArgs  e)
 			                {
 			                    {
 			                        SafeInvokeDelegate DisplayFile = delegate()
@@ -112,7 +112,7 @@ namespace IxbeRio.Shared.FileWatch
 			                    }
 			                };
 			
-			_fsw.Changed += delegate(Object sender, FileSystemEventArgs  e)
+			watcher.Changed += delegate(Object sender, FileSystemEventArgs  e)
 			                {
 			                    for (int ii = 0; ii < dataSource.Count; ii++)
 			                    {
@@ -131,7 +131,7 @@ namespace IxbeRio.Shared.FileWatch
 			                };
 			
 			// Entries are found by their old path and then repointed at the new one.
-			_fsw.Renamed += delegate(Object sender, RenamedEventArgs  e)
+			watcher.Renamed += delegate(Object sender, RenamedEventArgs  e)
 			                {
 			                    {
 			                        for (int ii = 0; ii < dataSource.Count; ii++)
@@ -151,11 +151,11 @@ namespace IxbeRio.Shared.FileWatch
 			                    }
 			                };
 			
-			_fsw.Error += delegate(Object sender, ErrorEventArgs  e)
+			watcher.Error += delegate(Object sender, ErrorEventArgs  e)
 			              {
 			              };
 			
-			_fsw.EnableRaisingEvents = true;
+			watcher.EnableRaisingEvents = true;
 		}
 	}
 		

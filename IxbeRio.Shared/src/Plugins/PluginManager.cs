@@ -20,7 +20,7 @@ namespace IxbeRio.Shared.Plugins
         private static PluginManager _pluginManager = null;
         private List<Assembly> _deviceAssemblies;
         private List<Assembly> _captureAssemblies;
-        private List<Assembly> _formatAssembleis;
+        private List<Assembly> _formatAssemblies;
 
         private List<DeviceRecord> _devices;
 
@@ -47,7 +47,7 @@ namespace IxbeRio.Shared.Plugins
         {
             this._deviceAssemblies = new List<Assembly>();
             this._captureAssemblies = new List<Assembly>();
-            this._formatAssembleis = new List<Assembly>();
+            this._formatAssemblies = new List<Assembly>();
             this._devices = new List<DeviceRecord>();
 
             this._capturePlugins = new Dictionary<string, ICapturePlugin>();
@@ -143,7 +143,7 @@ namespace IxbeRio.Shared.Plugins
 
                     if (this.LoadFormat(oAssembly))
                     {
-                        this._formatAssembleis.Add(oAssembly);
+                        this._formatAssemblies.Add(oAssembly);
                     }
                 }
                 catch (ReflectionTypeLoadException e)
@@ -183,7 +183,7 @@ namespace IxbeRio.Shared.Plugins
             this._isLoaded = false;
 
             this._deviceAssemblies.Clear();
-            this._formatAssembleis.Clear();
+            this._formatAssemblies.Clear();
             this._captureAssemblies.Clear();
 
             this._devices.Clear();

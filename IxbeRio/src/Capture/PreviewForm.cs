@@ -43,15 +43,15 @@ namespace IxbeRio.Capture
         {
             _addonData = addonData;
         }
-        public void SetDisableOk(bool ok)
+        public void SetDisableOk(bool disableOk)
         {
-            _disableok = ok;
+            _disableok = disableOk;
         }
         private string ShowPatientData(CapturedData previewData)
         {
-            var pM = new PatientMessage();
-            pM.Encounter = EncounterManager.GetManager().GetEncounter();
-            pM.CapturedData = previewData;
+            var patientMessage = new PatientMessage();
+            patientMessage.Encounter = EncounterManager.GetManager().GetEncounter();
+            patientMessage.CapturedData = previewData;
 
             var resource = "IxbeRio.Capture.Transforms.patient_preview.xslt";
             using (var stream = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(resource))
@@ -65,7 +65,7 @@ namespace IxbeRio.Capture
 
                         using (StringWriter sw = new StringWriter())
                         {
-                            var xml = pM.GenerateMessage();
+                            var xml = patientMessage.GenerateMessage();
                             xslt.Transform(xml.CreateReader(), null, sw);
                             return sw.ToString();
                         }
@@ -79,11 +79,11 @@ namespace IxbeRio.Capture
 
         private string ShowPreviewData(CapturedData previewData)
         {
-            var ct = previewData.CapturedWith.GetPreviewTransform();
-            if (!string.IsNullOrEmpty(ct))
+            var previewTransform = previewData.CapturedWith.GetPreviewTransform();
+            if (!string.IsNullOrEmpty(previewTransform))
             {
-                using (StringReader srt = new StringReader(ct))
-                using (var reader = System.Xml.XmlReader.Create(srt))
+                using (StringReader transformReader = new StringReader(previewTransform))
+                using (var reader = System.Xml.XmlReader.Create(transformReader))
                 {
                     var xslt = new System.Xml.Xsl.XslCompiledTransform();
                     xslt.Load(reader);
@@ -107,16 +107,16 @@ namespace IxbeRio.Capture
 
         public void SubmitData()
         {
-            using (var ds = ServiceFactory.GetService<DeviceService>())
+            using (var deviceService = ServiceFactory.GetService<DeviceService>())
             {
-                var en = EncounterManager.GetManager().GetEncounter();
+                var encounter = EncounterManager.GetManager().GetEncounter();
 
                 try
                 {
                     // Save comes first. The callback and the success box run only when it does not
                     // throw. On any exception, including one from PostSubmitProcessor after the
                     // save, a warning appears and the form stays open.
-                    ds.SaveData(en, _previewData, _addonData);
+                    deviceService.SaveData(encounter, _previewData, _addonData);
                     if (PostSubmitProcessor != null)
                         PostSubmitProcessor(_previewData);
 
@@ -163,20 +163,20 @@ namespace IxbeRio.Capture
                System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream("IxbeRio.Capture.preview_base.htm");
             if (stream != null)
             {
-                using var strm = new StreamReader(stream);
+                using var htmlReader = new StreamReader(stream);
                 // Both placeholders are filled once, at load, from the encounter current at that
                 // moment. SubmitData reads the encounter again when it saves. If preview_base.htm
                 // is not embedded, no preview page is rendered.
-                wvPreview.NavigateToString(strm.ReadToEnd().ToString().Replace("<patientRoot/>", ShowPatientData(_previewData)).Replace("<captureRoot/>", ShowPreviewData(_previewData)));
+                wvPreview.NavigateToString(htmlReader.ReadToEnd().ToString().Replace("<patientRoot/>", ShowPatientData(_previewData)).Replace("<captureRoot/>", ShowPreviewData(_previewData)));
             }
         }
 
         private async void btnViewSource_Click(object sender, EventArgs e)
         {
-            using (var reader = new PreviewSource())
+            using (var sourceForm = new PreviewSource())
             {
-                reader.SetSource(_previewData.Data.ToString());
-                reader.ShowDialog(this);
+                sourceForm.SetSource(_previewData.Data.ToString());
+                sourceForm.ShowDialog(this);
             }
         }
     }

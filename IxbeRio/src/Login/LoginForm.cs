@@ -83,12 +83,12 @@ namespace IxbeRio.Login
                     {
                         // Reached only if Authenticate returns without throwing. The update dialog
                         // is modal, and login carries on after it closes.
-                        var currentVersion = applicationService.GetLatestVersion();
-                        if (currentVersion > AppInfo.Version)
+                        var latestVersion = applicationService.GetLatestVersion();
+                        if (latestVersion > AppInfo.Version)
                         {
                             using (var form = new UpdateForm())
                             {
-                                form.LatestVersion = currentVersion;
+                                form.LatestVersion = latestVersion;
                                 form.ShowDialog();
                             }
                         }
