@@ -180,8 +180,7 @@ namespace Capture.File.Garvanor.ORA
 			CElement connection = config.Root.Element("ORAConnection");
 
 			// Config element settings
-			string timespanInDaysNeedsReadOnly = "timespanInDays";
-			bool timespanInDaysReadOnly = getReadOnlyValue(connection, timespanInDaysNeedsReadOnly);
+			bool timespanInDaysReadOnly = getReadOnlyValue(connection, "timespanInDays");
 			// A read-only value keeps what is already stored in the config.
 			if (!timespanInDaysReadOnly)
 			{

@@ -64,7 +64,7 @@ namespace Capture.Serial
                 Int32 bytesRead;
                 Byte[] buffer = new Byte[4096];
                 // Single byte 6 sent back to the device as an acknowledgement.
-                Byte[] acknowledge = new Byte[] { (Byte)6 };
+                Byte[] acknowledge = new Byte[] { 6 };
 
                 // Ends after about ReadTimeout ms of silence following the first data. With
                 // ReadTimeout 1000 and step 100, it stops once idleIntervals reaches 11, about 1.1

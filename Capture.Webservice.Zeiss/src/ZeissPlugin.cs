@@ -33,7 +33,7 @@ namespace Capture.Webservice.Zeiss
 
         public ZeissManifest()
         {
-            _devices.Add((IPluginDeviceDescriptor)new ZeissDevice()
+            _devices.Add(new ZeissDevice()
             {
                 DeviceId = "ZeissiProfiler",
                 DeviceManufacturer = "Zeiss",

@@ -19,7 +19,7 @@ namespace Devices.Ezer
 			// Both devices share one configuration and preview transform, so a change to those
 			// files affects both models.
 			_devices.Add(
-				(IPluginDeviceDescriptor)new EzerDevice()
+				new EzerDevice()
 				{
 					// DeviceId must stay distinct per entry, since it is the only field separating
 					// the two models.
@@ -35,7 +35,7 @@ namespace Devices.Ezer
 			);
 
 			_devices.Add(
-				(IPluginDeviceDescriptor)new EzerDevice()
+				new EzerDevice()
 				{
 					DeviceId = "Ezer ERK",
 					DeviceManufacturer = "Ezer",

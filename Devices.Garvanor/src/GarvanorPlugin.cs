@@ -38,7 +38,7 @@ namespace Devices.Garvanor
         {
             // Each entry's Configuration and PreviewTransform file names must match resources
             // embedded in this assembly.
-            _devices.Add((IPluginDeviceDescriptor)new GarvanorDevice()
+            _devices.Add(new GarvanorDevice()
             {
                 DeviceId = "GarvanorCapture",
                 DeviceManufacturer = "Garvanor",
@@ -49,7 +49,7 @@ namespace Devices.Garvanor
                 FormatPluginId = "FORMAT_REGEX",
                 PostProcessor = null
             });
-            _devices.Add((IPluginDeviceDescriptor)new GarvanorDevice()
+            _devices.Add(new GarvanorDevice()
             {
                 // Differs from GarvanorCapture only in its names and in the ORA-specific capture
                 // plugin; parsing still uses FORMAT_REGEX.

@@ -17,7 +17,6 @@ namespace IxbeRio
 
         protected MainContext() : this(null)
         {
-            return;
         }
 
         protected MainContext(Type startupForm) : base()

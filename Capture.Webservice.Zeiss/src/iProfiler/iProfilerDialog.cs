@@ -32,9 +32,7 @@ namespace Capture.Webservice.Zeiss.iProfiler
 
             WebserviceConfigZeissiProfiler wsConfig = new WebserviceConfigZeissiProfiler(config);
 
-            string serviceURL = wsConfig.URL;
-
-            _svcIProfilerClient = new PatientDataClient("iProfilerEndPoint", serviceURL);
+            _svcIProfilerClient = new PatientDataClient("iProfilerEndPoint", wsConfig.URL);
             _svcIProfilerClient.ClientCredentials.UserName.UserName = wsConfig.User;
             _svcIProfilerClient.ClientCredentials.UserName.Password = wsConfig.Password;
             TimespanInDays = wsConfig.TimespanInDays;

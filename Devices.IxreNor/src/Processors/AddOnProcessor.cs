@@ -16,7 +16,7 @@ namespace Devices.IxreNor.Processors
 
             Action<string, string> transferElement = (settingName, varName) =>
             {
-                string val = configBaseTask.Element(settingName).Value.ToString();
+                string val = configBaseTask.Element(settingName).Value;
                 // Only the two notification flags are lower-cased, so "True" becomes "true"; other
                 // settings pass through unchanged.
                 val = settingName == "NotifyOnCompletion" || settingName == "NotifyOnUpdate" ? val.ToLower() : val;

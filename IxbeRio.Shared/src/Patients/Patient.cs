@@ -24,15 +24,15 @@ namespace IxbeRio.Shared.Patients
 
         public static Patient FromEncounter(encounterBasic encounter)
         {
-            DateTime dateOfBirth = new DateTime();
+            DateTime dateOfBirth;
             encounter.patientDOB.TryCulturalParse(out dateOfBirth);
 
-            Patient newPatient = new Patient()
+            return new Patient()
             {
                 Id = encounter.patientId,
                 FirstName = encounter.patientFirstName,
                 LastName = encounter.patientLastName,
-                DateOfBirth = string.IsNullOrEmpty(encounter.patientDOB) ? new DateTime?() : dateOfBirth,
+                DateOfBirth = string.IsNullOrEmpty(encounter.patientDOB) ? null : dateOfBirth,
                 Gender = encounter.patientGender,
                 NickName = encounter.patientNickName,
                 PreferredPhone = encounter.patientPreferredPhone,
@@ -42,7 +42,6 @@ namespace IxbeRio.Shared.Patients
                 EmailAddress = encounter.patientEmail,
                 Photo = encounter.photo
             };
-            return newPatient;
         }
 
         /// <summary>

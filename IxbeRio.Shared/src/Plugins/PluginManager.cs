@@ -152,9 +152,8 @@ namespace IxbeRio.Shared.Plugins
                     foreach (Exception ex in e.LoaderExceptions)
                     {
                         sb.AppendLine(ex.Message);
-                        if (ex is FileNotFoundException)
+                        if (ex is FileNotFoundException exFileNotFound)
                         {
-                            FileNotFoundException exFileNotFound = ex as FileNotFoundException;
                             if (!string.IsNullOrEmpty(exFileNotFound.FusionLog))
                             {
                                 sb.AppendLine("Fusion Log:");

@@ -171,8 +171,7 @@ namespace IxbeRio.Capture
                 int count;
                 while ((count = pipe.Read(buffer, 0, buffer.Length)) > 0)
                 {
-                    var rebuild = Encoding.UTF8.GetString(buffer, 0, count);
-                    builder.Append(rebuild);
+                    builder.Append(Encoding.UTF8.GetString(buffer, 0, count));
                 }
 
                 pipe.Dispose();

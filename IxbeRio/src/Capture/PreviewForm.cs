@@ -167,7 +167,7 @@ namespace IxbeRio.Capture
                 // Both placeholders are filled once, at load, from the encounter current at that
                 // moment. SubmitData reads the encounter again when it saves. If preview_base.htm
                 // is not embedded, no preview page is rendered.
-                wvPreview.NavigateToString(htmlReader.ReadToEnd().ToString().Replace("<patientRoot/>", ShowPatientData(_previewData)).Replace("<captureRoot/>", ShowPreviewData(_previewData)));
+                wvPreview.NavigateToString(htmlReader.ReadToEnd().Replace("<patientRoot/>", ShowPatientData(_previewData)).Replace("<captureRoot/>", ShowPreviewData(_previewData)));
             }
         }
 

@@ -74,7 +74,7 @@ namespace IxbeRio.Login
                 return;
             if (!this.AreSettingsValid())
             {
-                int num = (int) MessageBox.Show((IWin32Window) this, Resources.ConnectionToRevFailed, Resources.ConnectionFailed, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(this, Resources.ConnectionToRevFailed, Resources.ConnectionFailed, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             else
             {
@@ -123,7 +123,7 @@ namespace IxbeRio.Login
             long result;
             if (!long.TryParse(this.txtLocationId.Text, out result))
             {
-                int num = (int)MessageBox.Show((IWin32Window)this, Resources.EnterLocationID, Resources.MissingInfo, MessageBoxButtons.OK);
+                MessageBox.Show(this, Resources.EnterLocationID, Resources.MissingInfo, MessageBoxButtons.OK);
                 return false;
             }
             Settings.Default.ServiceLocationId = result;
@@ -165,23 +165,23 @@ namespace IxbeRio.Login
         {
             if (string.IsNullOrEmpty(this.GetServiceUrl()))
             {
-                int num = (int)MessageBox.Show((IWin32Window)this, Resources.EnterServiceURL, Resources.MissingInfo, MessageBoxButtons.OK);
+                MessageBox.Show(this, Resources.EnterServiceURL, Resources.MissingInfo, MessageBoxButtons.OK);
                 return false;
             }
             if (string.IsNullOrEmpty(this.GetServiceUsername()))
             {
-                int num = (int)MessageBox.Show((IWin32Window)this, Resources.EnterServiceUsername, Resources.MissingInfo, MessageBoxButtons.OK);
+                MessageBox.Show(this, Resources.EnterServiceUsername, Resources.MissingInfo, MessageBoxButtons.OK);
                 return false;
             }
             if (string.IsNullOrEmpty(this.GetServicePassword()))
             {
-                int num = (int)MessageBox.Show((IWin32Window)this, Resources.EnterServicePassword, Resources.MissingInfo, MessageBoxButtons.OK);
+                MessageBox.Show(this, Resources.EnterServicePassword, Resources.MissingInfo, MessageBoxButtons.OK);
                 return false;
             }
             long result;
             if (string.IsNullOrEmpty(this.txtLocationId.Text.Trim()) || !long.TryParse(this.txtLocationId.Text, out result))
             {
-                int num = (int)MessageBox.Show((IWin32Window)this, Resources.EnterLocationID, Resources.MissingInfo, MessageBoxButtons.OK);
+                MessageBox.Show(this, Resources.EnterLocationID, Resources.MissingInfo, MessageBoxButtons.OK);
                 return false;
             }
             return true;
@@ -265,11 +265,11 @@ namespace IxbeRio.Login
         {
             if (!this.AreSettingsValid())
             {
-                int num = (int)MessageBox.Show((IWin32Window)this, Resources.ConnectionToRevFailed, Resources.ConnectionFailed, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(this, Resources.ConnectionToRevFailed, Resources.ConnectionFailed, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             else
             {
-                int num = (int)MessageBox.Show((IWin32Window)this, Resources.ConnectionSuccessful, Resources.ConnectionSuccess, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(this, Resources.ConnectionSuccessful, Resources.ConnectionSuccess, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 
