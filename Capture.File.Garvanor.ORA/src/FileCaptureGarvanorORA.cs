@@ -150,7 +150,7 @@ namespace Capture.File.Garvanor.ORA
 		{
             base.GetSettings(config, settings);
 
-			CElement connection = config.Root.Element("ORAConnection");
+			CElement connection = config.Root.Element(FileConfigGarvanorORA.ConfigRootElement);
 
             // Config element settings
 			bool timespanInDaysNeedsReadOnly = getReadOnlyValue(connection, "timespanInDays");
@@ -177,7 +177,7 @@ namespace Capture.File.Garvanor.ORA
 		{
             base.SaveSettings(config, settings);
 
-			CElement connection = config.Root.Element("ORAConnection");
+			CElement connection = config.Root.Element(FileConfigGarvanorORA.ConfigRootElement);
 
 			// Config element settings
 			bool timespanInDaysReadOnly = getReadOnlyValue(connection, "timespanInDays");

@@ -51,7 +51,7 @@ namespace Capture.Webservice
         public void GetSettings(Config config, SettingsList settings)
         {
             // Expects webserviceConnection to hold url, user, password and readTimeout children.
-            CElement webserviceConfig = config.Root.Element("webserviceConnection");
+            CElement webserviceConfig = config.Root.Element(WebserviceConfig.ConfigRootElement);
 
             //get values for readonly/hidden
             bool isreadOnlyURL = base.getReadOnlyValue(webserviceConfig, "url");
@@ -132,7 +132,7 @@ namespace Capture.Webservice
 
         public void SaveSettings(Config config, SettingsList settings)
         {
-            CElement webserviceConfig = config.Root.Element("webserviceConnection");
+            CElement webserviceConfig = config.Root.Element(WebserviceConfig.ConfigRootElement);
 
             bool isreadOnlyURL = base.getReadOnlyValue(webserviceConfig, "url");
             bool isreadOnlyUser = base.getReadOnlyValue(webserviceConfig, "user");
