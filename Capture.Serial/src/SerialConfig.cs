@@ -28,8 +28,8 @@ namespace Capture.Serial
         public Boolean RTS { get; private set; }
         public Int32 ReadTimeout { get; private set; }
         /// <summary>
-        /// Null when the element is missing, which turns acknowledgements off. Any non-null value,
-        /// including false, turns them on in AcquireData.
+        /// Null when the element is missing. Only true turns acknowledgements on in AcquireData;
+        /// null and false leave them off.
         /// </summary>
         public Boolean? EnableAsync { get; private set; }
         #endregion

@@ -22,8 +22,8 @@ namespace Devices.Nidek {
 		/// Constructor
 		/// </summary>
 		public NidekManifest() {
-			// Every device captures over serial and parses with regex; PostProcessor stays null,
-			// so no add-on processor runs for these models.
+			// Every device captures over serial and parses with regex; PostProcessor and
+			// AddOnProcessor stay null, so no processor runs for these models.
 			_devices.Add(new NidekDevice {
 				DeviceId = "Nidek_RT-5100",
 				DeviceManufacturer = "Nidek",

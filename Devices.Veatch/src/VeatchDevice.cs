@@ -7,8 +7,8 @@ namespace Devices.Veatch
     public class VeatchDevice : GenericPluginDevice, IPluginDeviceDescriptor
     {
         /// <summary>
-        /// Hides the base member with new, so it runs only when called through a VeatchDevice
-        /// reference; passes this assembly so resources load from here.
+        /// Hides the base member with new; the class lists IPluginDeviceDescriptor again, so calls
+        /// through the interface run it too. Passes this assembly so resources load from here.
         /// </summary>
         public new string GetBaseConfiguration()
         {

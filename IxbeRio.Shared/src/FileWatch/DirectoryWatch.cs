@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 namespace IxbeRio.Shared.FileWatch
 {
-	//WatchFile class for capture directory file management
+	//DirectoryWatch class for capture directory file management
 	public static class DirectoryWatch
 	{
 	    public delegate void SafeInvokeDelegate();
